@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MainMenuMusic : MonoBehaviour {
+    public virtual void Awake (){
+		DontDestroyOnLoad(transform.gameObject);
+	}
+	
+	public virtual void Start (){}
+	
+	public virtual void StopMusic (){
+		audio.Stop();
+	}
+	
+	public virtual void StartMusic (){
+		bool mainMusic = true;
+		if(audio.isPlaying == false && AssetHolder.mainMenuMusic == mainMusic) audio.Play();
+	}
+	
+    }

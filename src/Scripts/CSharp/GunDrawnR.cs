@@ -1,0 +1,121 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GunDrawnR : MonoBehaviour
+{
+    public GameObject armAnimate;
+    public GameObject MainCam;
+    public Transform lookReset;
+    public GameObject gun;
+    public GameObject navyGun;
+    public GameObject coltSGun;
+    public GameObject coltLGun;
+    public GameObject hcGun;
+    public string cockAnimation;
+    [NonSerialized]
+    public static float tweenSpeed = 0.5f;
+    [NonSerialized]
+    public static bool haveAmmo = true;
+    public bool resetGun;
+
+    public virtual void Awake()
+    {
+        gun = navyGun;
+        cockAnimation = "CockNavy";
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void LateUpdate()
+    {
+        if (resetGun)
+        {
+            Quaternion rotationResetArm = Quaternion.LookRotation(lookReset.position - transform.position);
+            transform.rotation = Quaternion.Slerp(transform.rotation, rotationResetArm, Time.deltaTime * tweenSpeed);
+        }
+
+    }
+
+    public virtual void GunReady()
+    {
+        ArmsHolder.cockingR = false;
+        CamHoverPoint.gunDrawn = true;
+        CamHoverPoint.rReloading = false;
+        armAnimate.animation.Play("IdleArm");
+    }
+
+    public virtual void Cocked()
+    {
+        if (haveAmmo)
+        {
+            armAnimate.animation.CrossFade("IdleArm", 0.03f);
+            resetGun = true;
+            ArmsHolder.cockingR = false;
+        }
+        else
+        {
+            armAnimate.animation.CrossFade("DrawDown", 0.03f);
+            resetGun = true;
+            ArmsHolder.cockingR = false;
+        }
+
+    }
+
+    public virtual void CockSound()
+    {
+        audio.Play();
+    }
+
+    public virtual void Reloaded()
+    {
+        resetGun = true;
+        ((CamHoverPoint)MainCam.GetComponent(typeof(CamHoverPoint))).DrawArmR();
+        ArmsHolder.reloadR = false;
+        ArmsHolder.reloadingR = false;
+    }
+
+    public virtual void ResetArm()
+    {
+        resetGun = true;
+    }
+
+    public virtual void SwitchGuns(int gunNum)
+    {
+        if (gunNum == 1)
+        {
+            gun = navyGun;
+            cockAnimation = "CockNavy";
+        }
+
+        if (gunNum == 2)
+        {
+            gun = coltSGun;
+            cockAnimation = "CockColtS";
+        }
+
+        if (gunNum == 3)
+        {
+            gun = coltLGun;
+            cockAnimation = "CockColtL";
+        }
+
+        if (gunNum == 4)
+        {
+            gun = hcGun;
+            cockAnimation = "CockHC";
+        }
+
+    }
+
+    public virtual void CockAction()
+    {
+        gun.animation.Play(cockAnimation);
+    }
+
+    public virtual void Main()
+    {
+    }
+}
