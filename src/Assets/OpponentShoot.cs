@@ -177,7 +177,7 @@ public class OpponentShoot : MonoBehaviour {
 	public void HideTimer(){
 		int randNum;
 		randNum = Random.Range (2, 5);
-		Invoke ("GenerateCount2", randNum);
+		Invoke ("GenerateCount", randNum);
 	}
 
 	public void ShootBullet(){

@@ -4,4 +4,8 @@ using UnityEngine;
 public class ColliderSwitch : MonoBehaviour {
 	public GameObject l7House;
 	
-	public virtual void Start (){} }
+	public virtual void Start (){}
+	
+	public virtual void DeleteColliderHouse07 (){
+		Destroy(l7House.collider);
+	} }

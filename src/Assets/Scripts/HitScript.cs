@@ -52,7 +52,7 @@ public class HitScript : MonoBehaviour{
 	public int healthY = 50;
 
 	public virtual void Start(){		
-		AssetHolder.levelBounty = 0;
+		StatsMain.levelBounty = 0;
 		
 		hidden = false;
 		special = false;

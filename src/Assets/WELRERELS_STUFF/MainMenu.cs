@@ -289,7 +289,7 @@ public class MainMenu : MonoBehaviour
             AssetHolder.levelNumber = 4;
             StoreMenu.currentLevel = 4;
             guiLevelName.text = "Level 4";
-            guiStageNumber.text = "Stages 3";
+            guiStageNumber.text = "Stages 4";
             guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL4);
             guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL4.ToString("F2"));
             guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL4);
@@ -323,7 +323,7 @@ public class MainMenu : MonoBehaviour
             AssetHolder.levelNumber = 5;
             StoreMenu.currentLevel = 5;
             guiLevelName.text = "Level 5";
-            guiStageNumber.text = "Stages 3";
+            guiStageNumber.text = "Stages 4";
             guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL5);
             guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL5.ToString("F2"));
             guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL5);
@@ -357,7 +357,7 @@ public class MainMenu : MonoBehaviour
             AssetHolder.levelNumber = 6;
             StoreMenu.currentLevel = 6;
             guiLevelName.text = "Level 6";
-            guiStageNumber.text = "Stages 3";
+            guiStageNumber.text = "Stages 4";
             guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL6);
             guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL6.ToString("F2"));
             guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL6);
@@ -391,7 +391,7 @@ public class MainMenu : MonoBehaviour
             AssetHolder.levelNumber = 7;
             StoreMenu.currentLevel = 7;
             guiLevelName.text = "Level 7";
-            guiStageNumber.text = "Stages 3";
+            guiStageNumber.text = "Stages 4";
             guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL7);
             guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL7.ToString("F2"));
             guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL7);
@@ -425,7 +425,7 @@ public class MainMenu : MonoBehaviour
             AssetHolder.levelNumber = 8;
             StoreMenu.currentLevel = 8;
             guiLevelName.text = "Level 8";
-            guiStageNumber.text = "Stages 3";
+            guiStageNumber.text = "Stages 4";
             guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL8);
             guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL8.ToString("F2"));
             guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL8);

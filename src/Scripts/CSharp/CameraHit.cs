@@ -1314,7 +1314,7 @@ public class CameraHit : MonoBehaviour {
 					if(coltLBulletsReserve > 0){
 						coltLBulletsReserve -= 1;
 						bullets45Text.text = coltLBulletsReserve.ToString();
-						audioReloadR.audio.Play();
+						audioReloadL.audio.Play();
 						coltLBulletsL += 1;
 						gunCylinderLeft.renderer.material.mainTexture = bulletArr[coltLBulletsL];
 						yield return new WaitForSeconds(0.3f);
@@ -1341,7 +1341,7 @@ public class CameraHit : MonoBehaviour {
 					if(hcBulletsReserve > 0){
 						hcBulletsReserve -= 1;
 						bulletsHCText.text = hcBulletsReserve.ToString();
-						audioReloadR.audio.Play();
+						audioReloadL.audio.Play();
 						hcBulletsL += 1;
 						gunCylinderLeft.renderer.material.mainTexture = bulletArr[hcBulletsL];
 						yield return new WaitForSeconds(0.3f);

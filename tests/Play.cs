@@ -1,0 +1,45 @@
+// Runs the player in this process, as a user would at its prompt, and gives back what it printed.
+using System;
+using System.IO;
+using System.Linq;
+using Player;
+using UnityEngine;
+
+namespace Tests
+{
+	public class Play
+	{
+		public readonly StringWriter Output = new StringWriter();
+		public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+		readonly Host host;
+
+		/// <summary>Starts the player with a prefs file holding these lines ("int Key 5"), and the options.</summary>
+		public Play(string prefs, params string[] options)
+		{
+			if (prefs != null) File.WriteAllText(Prefs, prefs);
+			UnityEngine.Random.seed = 7;
+			host = new Host(Output);
+			string error = host.Start(new[] { "--prefs", Prefs }.Concat(options).ToArray());
+			if (error != null) throw new ArgumentException(error);
+		}
+
+		/// <summary>Runs the commands, one a line; returns what they printed.</summary>
+		public string Run(string commands)
+		{
+			int from = Output.ToString().Length;
+			foreach (string line in commands.Split('\n')) host.Command(line);
+			return Output.ToString().Substring(from);
+		}
+
+		/// <summary>What show prints now.</summary>
+		public string Show() { return Run("show"); }
+
+		public string Saved() { return File.Exists(Prefs) ? File.ReadAllText(Prefs) : ""; }
+
+		public static T Find<T>() where T : Component
+		{
+			foreach (GameObject g in Engine.Objects) { T c = g.GetComponent<T>(); if (c != null) return c; }
+			return null;
+		}
+	}
+}
