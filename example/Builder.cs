@@ -67,7 +67,7 @@ namespace Player
 		public static GameObject Sounds(this GameObject g, bool loop)
 		{
 			AudioSource a = g.Add<AudioSource>();
-			a.clip = Clip(g.name + "Sound");
+			a.clip = loop ? AudioClip.Create(g.name + "Music", 44100 * 120, 1, 44100, false) : Clip(g.name + "Sound");
 			a.loop = loop;
 			return g;
 		}

@@ -24,6 +24,7 @@ namespace UnityEngine
 		public bool loop;
 		float played = -1, oneShotLeft;
 
+		public float time { get { return played < 0 ? 0 : played; } }
 		public bool isPlaying { get { return played >= 0 || oneShotLeft > 0; } }
 
 		public void Play() { if (clip != null) played = 0; }
