@@ -13,6 +13,9 @@ namespace Player
 		static readonly object[][] Events =
 		{
 			new object[] { "LogoShot", 3f, "0.6 ShootLogo01", "1.2 ShootLogo02", "1.8 ShootLogo03", "3 LoadGame" },
+			new object[] { "InfoBoxIn", 0.5f, "0.5 Section1" },
+			new object[] { "MouseIcon", 1f, "0.5 PlayIconDual" },
+			new object[] { "MouseTargets", 2f, "0.4 PlayTarget01", "0.8 PlayTarget02", "1.1 PlayTarget03", "1.4 PlayTarget04", "1.7 PlayTarget05" },
 		};
 
 		// name, length, the local position's axis, from, to: the slide of a menu's parts
@@ -20,6 +23,9 @@ namespace Player
 		{
 			new object[] { "LoadNewIn", 0.5f, "x", 6f, 1.5f },
 			new object[] { "LoadContinueIn", 0.5f, "x", 6f, -1.5f },
+			new object[] { "ContinueMenu", 0.5f, "x", 8f, 2.5f },
+			new object[] { "InfoBoxIn", 0.5f, "y", 10f, 0f },
+			new object[] { "InfoBoxOut", 0.5f, "y", 0f, 10f },
 		};
 
 		public static AnimationClip Find(string name)

@@ -14,6 +14,7 @@ namespace Player
 			{
 				case "Logo": Logo(); break;
 				case "StartMenu": StartMenu(); break;
+				case "GSMainMenu": MainMenuScene(); break;
 				default: return; // a scene without a builder holds nothing
 			}
 			FillFields();
