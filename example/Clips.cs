@@ -15,10 +15,42 @@ namespace Player
 			new object[] { "LogoShot", 3f, "0.6 ShootLogo01", "1.2 ShootLogo02", "1.8 ShootLogo03", "3 LoadGame" },
 			new object[] { "InfoBoxIn", 0.5f, "0.5 Section1" },
 			new object[] { "MouseIcon", 1f, "0.5 PlayIconDual" },
+			new object[] { "StartL1", 2f, "2 StartSpawns" }, new object[] { "StartL2", 2f, "2 StartSpawns" },
+			new object[] { "StartL3", 2f, "2 StartSpawns" }, new object[] { "StartL4", 2f, "2 StartSpawns" },
+			new object[] { "StartL5", 2f, "2 StartSpawns" }, new object[] { "StartL6", 2f, "2 StartSpawns" },
+			new object[] { "StartL7", 2f, "2 StartSpawns" }, new object[] { "StartL8", 2f, "2 StartSpawns" },
+			// the enemies' start, shoot and hide clips, as OpponentShoot.GetAnimations names them
+			new object[] { "PopUp", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "StepOut", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
+			new object[] { "StepOutLeft", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "PopUpDouble", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
+			new object[] { "StepOutDoubleNEW", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "StepOutDoubleLeft", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
+			new object[] { "PopOutShotgun", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "PopOutShotgunLeft", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
+			new object[] { "ShootPopUp", 1f, "0.5 ShootBullet" }, new object[] { "ShootStepOut", 1f, "0.5 ShootBullet" },
+			new object[] { "ShootStepOutLeft", 1f, "0.5 ShootBullet" }, new object[] { "ShootShotgun", 1.2f, "0.6 ShootBullet" },
+			new object[] { "ShootShotgunLeft", 1.2f, "0.6 ShootBullet" },
+			new object[] { "PopUpDoubleShoot", 1.2f, "0.4 ShootBulletDouble1", "0.8 ShootBulletDouble2" },
+			new object[] { "DoubleShoot", 1.2f, "0.4 ShootBulletDouble1", "0.8 ShootBulletDouble2" },
+			new object[] { "DoubleShootLeft", 1.2f, "0.4 ShootBulletDouble1", "0.8 ShootBulletDouble2" },
+			new object[] { "HidePopUp", 0.8f, "0 HideBadGuy", "0.8 HideTimer" }, new object[] { "HideStepOut", 0.8f, "0 HideBadGuy", "0.8 HideTimer" },
+			new object[] { "HideStepOutLeft", 0.8f, "0 HideBadGuy", "0.8 HideTimer" }, new object[] { "PopUpDoubleHide", 0.8f, "0 HideBadGuy", "0.8 HideTimer" },
+			new object[] { "DoubleHideNEW", 0.8f, "0 HideBadGuy", "0.8 HideTimer" }, new object[] { "DoubleHideLeft", 0.8f, "0 HideBadGuy", "0.8 HideTimer" },
+			new object[] { "HideShotgun", 0.8f, "0 HideBadGuy", "0.8 HideTimer" }, new object[] { "HideShotgunLeft", 0.8f, "0 HideBadGuy", "0.8 HideTimer" },
+			new object[] { "RunnerRun", 2f, "1 ShootBullet" },
+			// cover: the rig ducks and comes back out
+			new object[] { "Hide01", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide01", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Hide1_3", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide1_3", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Hide03", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide03", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Hide04", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide04", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Hide05", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide05", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Hide06", 0.5f, "0.5 Hidden", "0.5 AnimationSwitch" }, new object[] { "Unhide06", 0.5f, "0.5 UnHidden", "0.5 AnimationSwitch" },
+			new object[] { "Dead", 2f, "2 DeadMenu" },
+			// the player's arms
+			new object[] { "PrepareShot", 0.2f, "0.05 NavyCock" }, new object[] { "ShoulderShootL", 0.5f, "0 NavyShoot" },
+			new object[] { "ShoulderShootR", 0.5f, "0 NavyShoot" }, new object[] { "Idle2Side", 0.5f, "0.5 SideArmTime" },
+			new object[] { "PointsUp", 1.5f, "1.5 KillIt" },
 			new object[] { "MouseTargets", 2f, "0.4 PlayTarget01", "0.8 PlayTarget02", "1.1 PlayTarget03", "1.4 PlayTarget04", "1.7 PlayTarget05" },
 		};
 
-		// name, length, the local position's axis, from, to: the slide of a menu's parts
+		// name, length, the local position's axis, its values spread evenly over the clip: a part sliding in or out
 		static readonly object[][] Moves =
 		{
 			new object[] { "LoadNewIn", 0.5f, "x", 6f, 1.5f },
@@ -26,6 +58,16 @@ namespace Player
 			new object[] { "ContinueMenu", 0.5f, "x", 8f, 2.5f },
 			new object[] { "InfoBoxIn", 0.5f, "y", 10f, 0f },
 			new object[] { "InfoBoxOut", 0.5f, "y", 0f, 10f },
+			new object[] { "StageClear", 3f, "y", 2f, 0.2f, 0.2f, 0.2f, 2f },
+			new object[] { "NoHideIntro", 4f, "y", 2f, 0.2f, 0.2f, 0.2f, 2f },
+			new object[] { "HideInfoIn", 6f, "y", 2f, 0.2f, 0.2f, 0.2f, 0.2f, 0.2f, 2f },
+			new object[] { "IconUp", 0.3f, "y", -0.35f, -0.12f },
+			new object[] { "IconDown", 0.3f, "y", -0.12f, -0.35f },
+			new object[] { "IconDownDual", 0.3f, "y", -0.12f, -0.35f },
+			new object[] { "StatsInAlive", 0.5f, "y", 2f, 0f },
+			new object[] { "ContinueInAlive", 0.5f, "y", 2f, -0.3f },
+			new object[] { "GoalsIn02", 0.5f, "y", 2f, 0.3f },
+			new object[] { "WantedPosterDN", 0.5f, "y", 0.1f, -2f },
 		};
 
 		public static AnimationClip Find(string name)
@@ -49,7 +91,9 @@ namespace Player
 			{
 				if ((string)row[0] != name) continue;
 				if (c == null) { c = new AnimationClip(); c.length = (float)row[1]; }
-				c.SetCurve("", typeof(Transform), "localPosition." + row[2], AnimationCurve.Linear(0, (float)row[3], (float)row[1], (float)row[4]));
+				Keyframe[] keys = new Keyframe[row.Length - 3];
+				for (int i = 0; i < keys.Length; i++) keys[i] = new Keyframe((float)row[1] * i / (keys.Length - 1), (float)row[i + 3]);
+				c.SetCurve("", typeof(Transform), "localPosition." + row[2], new AnimationCurve(keys));
 			}
 			if (c != null) c.name = name;
 			return c;

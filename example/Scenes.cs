@@ -15,6 +15,8 @@ namespace Player
 				case "Logo": Logo(); break;
 				case "StartMenu": StartMenu(); break;
 				case "GSMainMenu": MainMenuScene(); break;
+				case "GSMainLevel": Level(); break;
+				case "GSEndLevel": EndLevel(); break;
 				default: return; // a scene without a builder holds nothing
 			}
 			FillFields();
@@ -25,7 +27,7 @@ namespace Player
 		{
 			Obj("AssetHolder").Tagged("AssetHolder").Add<AssetHolder>();
 			Obj("MainMenuMusic").Tagged("MenuMusicHolder").Sounds(true).Add<MainMenuMusic>();
-			Obj("KongAPI").Add<Kongregate>();
+			Obj("KongAPI").Tagged("KongHolder").Add<Kongregate>();
 		}
 
 		static void Logo()

@@ -43,3 +43,24 @@ namespace Tests
 		}
 	}
 }
+
+namespace Tests
+{
+	public static class Level
+	{
+		/// <summary>The enemies standing (alive) now.</summary>
+		public static System.Collections.Generic.List<OpponentAnimate> Enemies()
+		{
+			var list = new System.Collections.Generic.List<OpponentAnimate>();
+			foreach (GameObject g in Engine.Objects) { OpponentAnimate o = g.GetComponent<OpponentAnimate>(); if (o != null && !o.dead) list.Add(o); }
+			return list;
+		}
+
+		/// <summary>The click command at the point where the main camera shows this object.</summary>
+		public static string ClickOn(GameObject g)
+		{
+			Vector3 s = Camera.main.WorldToScreenPoint(g.transform.position);
+			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "click {0:F1} {1:F1}", s.x, s.y);
+		}
+	}
+}

@@ -28,10 +28,6 @@ namespace UnityEngine
 	{
 		public Keyframe[] keys;
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-		{
-			return new AnimationCurve(new Keyframe(timeStart, valueStart), new Keyframe(timeEnd, valueEnd));
-		}
 		public float Evaluate(float t)
 		{
 			if (t <= keys[0].time) return keys[0].value;
@@ -88,6 +84,7 @@ namespace UnityEngine
 		List<string> queue = new List<string>();
 		public AnimationClip clip;
 		public WrapMode wrapMode;
+		public bool playAutomatically = true;
 
 		public void AddClip(AnimationClip c, string newName)
 		{

@@ -51,6 +51,8 @@ namespace UnityEngine
 		{
 			foreach (Component c in g.components.ToArray())
 			{
+				Animation a = c as Animation;
+				if (a != null && a.clip != null && a.playAutomatically && !a.isPlaying) a.Play();
 				MonoBehaviour m = c as MonoBehaviour;
 				if (m != null && !m.awoken && !m.destroyed && g.activeInHierarchy) { m.awoken = true; m.Message("Awake"); }
 			}
@@ -127,10 +129,8 @@ namespace UnityEngine
 				g.components.Add(k);
 				if (k is Transform) g.transform = (Transform)k;
 			}
+			if (parent != null) g.transform.SetParentRaw(parent);
 			Transform t = g.transform;
-			t.children.Clear();
-			t.SetParentRaw(null);
-			if (parent != null) t.SetParentRaw(parent);
 			foreach (Transform child in src.transform.children.ToArray()) CloneTree(child.gameObject, t, map);
 			return g;
 		}

@@ -172,7 +172,15 @@ namespace UnityEngine
 		Quaternion lr = Quaternion.identity;
 		Vector3 ls = Vector3.one;
 		Transform par;
-		internal readonly List<Transform> children = new List<Transform>();
+		internal List<Transform> children = new List<Transform>();
+
+		internal override Component CloneFor(GameObject owner)
+		{
+			Transform t = (Transform)base.CloneFor(owner);
+			t.children = new List<Transform>();
+			t.par = null;
+			return t;
+		}
 
 		public Vector3 localPosition { get { return lp; } set { lp = value; } }
 		public Quaternion localRotation { get { return lr; } set { lr = value; } }
