@@ -15,10 +15,6 @@ namespace Player
 			new object[] { "LogoShot", 3f, "0.6 ShootLogo01", "1.2 ShootLogo02", "1.8 ShootLogo03", "3 LoadGame" },
 			new object[] { "InfoBoxIn", 0.5f, "0.5 Section1" },
 			new object[] { "MouseIcon", 1f, "0.5 PlayIconDual" },
-			new object[] { "StartL1", 2f, "2 StartSpawns" }, new object[] { "StartL2", 2f, "2 StartSpawns" },
-			new object[] { "StartL3", 2f, "2 StartSpawns" }, new object[] { "StartL4", 2f, "2 StartSpawns" },
-			new object[] { "StartL5", 2f, "2 StartSpawns" }, new object[] { "StartL6", 2f, "2 StartSpawns" },
-			new object[] { "StartL7", 2f, "2 StartSpawns" }, new object[] { "StartL8", 2f, "2 StartSpawns" },
 			// the enemies' start, shoot and hide clips, as OpponentShoot.GetAnimations names them
 			new object[] { "PopUp", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "StepOut", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
 			new object[] { "StepOutLeft", 1f, "0 UnhideBadGuy", "1 ShootFirst" }, new object[] { "PopUpDouble", 1f, "0 UnhideBadGuy", "1 ShootFirst" },
@@ -70,10 +66,20 @@ namespace Player
 			new object[] { "WantedPosterDN", 0.5f, "y", 0.1f, -2f },
 		};
 
+		// the rig's start clip of each level, and its move to each next stage
+		static object[] Rig(string name)
+		{
+			if (System.Text.RegularExpressions.Regex.IsMatch(name, @"^StartL\d$")) return new object[] { name, 2f, "2 StartSpawns" };
+			if (System.Text.RegularExpressions.Regex.IsMatch(name, @"^MoveToL\d_\d$")) return new object[] { name, 2f, "2 StartTesting" };
+			return null;
+		}
+
 		public static AnimationClip Find(string name)
 		{
 			AnimationClip c = null;
-			foreach (object[] row in Events)
+			List<object[]> rows = new List<object[]>(Events);
+			if (Rig(name) != null) rows.Add(Rig(name));
+			foreach (object[] row in rows)
 			{
 				if ((string)row[0] != name) continue;
 				c = new AnimationClip();

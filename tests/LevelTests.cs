@@ -15,14 +15,15 @@ namespace Tests
 		public void Scratch()
 		{
 			Play p = new Play(Save, "--scene", "GSMainLevel");
-			log.WriteLine(p.Run("wait 14"));
-			for (int round = 0; round < 12; round++)
+			p.Run("wait 10");
+			for (int stage = 1; stage <= 3; stage++)
 			{
-				var e = Level.Enemies();
-				log.WriteLine("t=" + Time.time + " enemies " + e.Count + " " + string.Join(",", e.Select(o => o.name + "@" + o.transform.position + " " + o.GetComponent<Animation>().isPlaying)));
-				if (e.Count > 0) log.WriteLine(p.Run(Level.ClickOn(e[0].head)));
-				log.WriteLine(p.Run("wait 1\nshow"));
+				string o = Fight.Until(p, () => StageNumber.stageNum > stage, 120);
+				log.WriteLine("t=" + Time.time + " stage " + StageNumber.stageNum + " " + string.Join("|", o.Split('\n').Where(l => !l.Contains("NullRef") && l.Length > 0).Distinct()));
 			}
+			log.WriteLine(p.Run("wait 3\nshow\nwait 3\nshow"));
+			log.WriteLine(p.Saved());
+			log.WriteLine(p.Run("click PosterContinue\nwait 0.5\nclick ButtonLevel01\nshow"));
 		}
 	}
 }

@@ -57,10 +57,33 @@ namespace Tests
 		}
 
 		/// <summary>The click command at the point where the main camera shows this object.</summary>
-		public static string ClickOn(GameObject g)
+		public static string ClickOn(GameObject g) { return ClickOn(g, Vector3.zero); }
+		public static string ClickOn(GameObject g, Vector3 ahead)
 		{
-			Vector3 s = Camera.main.WorldToScreenPoint(g.transform.position);
+			Vector3 s = Camera.main.WorldToScreenPoint(g.transform.position + ahead);
 			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "click {0:F1} {1:F1}", s.x, s.y);
+		}
+	}
+}
+
+namespace Tests
+{
+	public static class Fight
+	{
+		/// <summary>Shoots the standing enemies in the head, one at a time, for at most the given seconds
+		/// of game time or until stop says so; returns what was printed.</summary>
+		public static string Until(Play p, System.Func<bool> stop, float seconds)
+		{
+			var printed = new System.Text.StringBuilder();
+			float end = Time.time + seconds;
+			while (Time.time < end && !stop())
+			{
+				var e = Level.Enemies();
+				e.Sort((a, b) => a.run.CompareTo(b.run)); // a runner is hard to hit: last
+				if (e.Count > 0 && CameraHit.ready) printed.Append(p.Run(Level.ClickOn(e[0].head, e[0].run ? e[0].transform.forward * 0.12f : Vector3.zero)));
+				printed.Append(p.Run("wait 0.4"));
+			}
+			return printed.ToString();
 		}
 	}
 }

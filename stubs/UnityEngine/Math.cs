@@ -186,7 +186,7 @@ namespace UnityEngine
 		{
 			t = Mathf.Clamp01(t);
 			float d = Dot(a, b);
-			if (d < 0) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
+			if (d < 0) { a = new Quaternion(-a.x, -a.y, -a.z, -a.w); d = -d; }
 			if (d > 0.9995f)
 				return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
 			double th = Math.Acos(d), s = Math.Sin(th);
