@@ -43,8 +43,50 @@ namespace Player
 			new object[] { "PrepareShot", 0.2f, "0.05 NavyCock" }, new object[] { "ShoulderShootL", 0.5f, "0 NavyShoot" },
 			new object[] { "ShoulderShootR", 0.5f, "0 NavyShoot" }, new object[] { "Idle2Side", 0.5f, "0.5 SideArmTime" },
 			new object[] { "PointsUp", 1.5f, "1.5 KillIt" },
+			new object[] { "ShootNavy", 0.3f, "0.1 ShootGun" }, new object[] { "ShootHC", 0.3f, "0.1 ShootGun" },
+			new object[] { "CockNavy", 0.3f, "0.1 CockWeapon" }, new object[] { "CockHC", 0.3f, "0.1 CockWeapon" },
 			new object[] { "MouseTargets", 2f, "0.4 PlayTarget01", "0.8 PlayTarget02", "1.1 PlayTarget03", "1.4 PlayTarget04", "1.7 PlayTarget05" },
 		};
+
+		// clips of one object of the Boss scene (the two drawn arms carry their own): object, name, length, events
+		static readonly object[][] Own =
+		{
+			new object[] { "ArmDrawLeft", "ShoulderDraw", 0.5f, "0.5 GunReady" },
+			new object[] { "ArmDrawLeft", "PrepareShot", 0.2f, "0.2 ShootL" },
+			new object[] { "ArmDrawLeft", "ShoulderShootL", 0.5f, "0.1 CockSound", "0.3 CockAction", "0.5 Cocked" },
+			new object[] { "ArmDrawRight", "ShoulderDraw", 0.5f, "0.5 GunReady" },
+			new object[] { "ArmDrawRight", "PrepareShot", 0.2f, "0.2 ShootR" },
+			new object[] { "ArmDrawRight", "ShoulderShootR", 0.5f, "0.1 CockSound", "0.3 CockAction", "0.5 Cocked" },
+			new object[] { "ArmDrawRight", "Idle2Side", 0.5f, "0.5 ShootSide" },
+			new object[] { "ArmDrawRight", "DualDraw", 0.5f, "0.5 DrawCocked" },
+			new object[] { "ArmEvents", "DualDrawEvents", 0.3f, "0.1 ShootDraw", "0.3 GunReady" },
+			new object[] { "ArmCocker", "DrawCocker", 0.3f, "0.3 StartSelection" },
+			new object[] { "ArmCocker", "CockAction", 0.3f, "0.3 Cocked" },
+			new object[] { "Boss", "Draw1", 1f, "0.3 GunSwitch", "1 Shoot" },
+			new object[] { "ArmsHolder", "BossMoveL1", 2f, "2 GetBoss" },
+		};
+
+		/// <summary>Gives an object of the Boss scene the clips that are its own.</summary>
+		public static void Attach(GameObject g)
+		{
+			foreach (object[] row in Own)
+				if ((string)row[0] == g.name) g.animation.AddClip(Make(row, 1), (string)row[1]);
+		}
+
+		static AnimationClip Make(object[] row, int at)
+		{
+			AnimationClip c = new AnimationClip();
+			c.length = (float)row[at + 1];
+			for (int i = at + 2; i < row.Length; i++)
+			{
+				string[] e = ((string)row[i]).Split(' ');
+				AnimationEvent ev = new AnimationEvent();
+				ev.time = float.Parse(e[0], CultureInfo.InvariantCulture);
+				ev.functionName = e[1];
+				c.AddEvent(ev);
+			}
+			return c;
+		}
 
 		// name, length, the local position's axis, its values spread evenly over the clip: a part sliding in or out
 		static readonly object[][] Moves =
@@ -81,17 +123,7 @@ namespace Player
 			if (Rig(name) != null) rows.Add(Rig(name));
 			foreach (object[] row in rows)
 			{
-				if ((string)row[0] != name) continue;
-				c = new AnimationClip();
-				c.length = (float)row[1];
-				for (int i = 2; i < row.Length; i++)
-				{
-					string[] e = ((string)row[i]).Split(' ');
-					AnimationEvent ev = new AnimationEvent();
-					ev.time = float.Parse(e[0], CultureInfo.InvariantCulture);
-					ev.functionName = e[1];
-					c.AddEvent(ev);
-				}
+				if ((string)row[0] == name) c = Make(row, 0);
 			}
 			foreach (object[] row in Moves)
 			{

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 namespace Player
@@ -33,6 +34,7 @@ namespace Player
 				else return "unknown option " + args[i];
 			}
 			Engine.Reset();
+			FreshStatics();
 			Input.keysDown.Clear();
 			Input.mouseDown = Input.mouseHeld = false;
 			Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
@@ -53,6 +55,21 @@ namespace Player
 			}
 			Engine.Load(scene);
 			return null;
+		}
+
+		static List<KeyValuePair<FieldInfo, object>> statics;
+
+		// the game's static fields as a new process of the player has them (a second start in one process)
+		static void FreshStatics()
+		{
+			if (statics == null)
+			{
+				statics = new List<KeyValuePair<FieldInfo, object>>();
+				foreach (Type t in typeof(AssetHolder).Assembly.GetTypes())
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+						if (!f.IsLiteral && !f.IsInitOnly) statics.Add(new KeyValuePair<FieldInfo, object>(f, f.GetValue(null)));
+			}
+			else foreach (KeyValuePair<FieldInfo, object> s in statics) s.Key.SetValue(null, s.Value);
 		}
 
 		void Frame()
@@ -157,7 +174,8 @@ namespace Player
 				GUIText gt = g.guiText;
 				if (gt != null && gt.enabled && gt.text != "") output.WriteLine("text " + g.name + ": " + gt.text);
 			}
-			foreach (GUI.Item item in GUI.Drawn) output.WriteLine(item.kind + " " + item.text);
+			foreach (GUI.Item item in GUI.Drawn)
+				if (item.rect.xMax > 0 && item.rect.x < Screen.width && item.rect.yMax > 0 && item.rect.y < Screen.height) output.WriteLine(item.kind + " " + item.text);
 			foreach (GameObject g in Engine.Objects)
 			{
 				if (!g.activeInHierarchy) continue;

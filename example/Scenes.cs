@@ -17,6 +17,7 @@ namespace Player
 				case "GSMainMenu": MainMenuScene(); break;
 				case "GSMainLevel": Level(); break;
 				case "GSEndLevel": EndLevel(); break;
+				case "Boss": Boss(); break;
 				default: return; // a scene without a builder holds nothing
 			}
 			FillFields();

@@ -262,6 +262,26 @@ namespace Player
 				e.tag = "Runner";
 				e.animation.clip = Clips.Find("RunnerRun");
 			}
+			OpponentAnimate oa = Body(e);
+			GameObject barrel = Obj("GunBarrel", oa.gun, 0, 0, 1).Sounds();
+			if (runner)
+			{
+				OpponentShootRunner osr = e.Add<OpponentShootRunner>();
+				osr.barrelObj = barrel;
+				oa.armR.Add<RunnerLookAt>();
+			}
+			else
+			{
+				OpponentShoot os = e.Add<OpponentShoot>();
+				os.barrelObj = barrel;
+				if (twoGuns) os.barrelObj2 = Obj("GunBarrel2", oa.armL, 0, -0.6f, 0.6f).Sounds();
+			}
+			return Prefab(e);
+		}
+
+		// the body parts, named and tagged as ArmRay and OpponentAnimate compare them
+		static OpponentAnimate Body(GameObject e)
+		{
 			OpponentAnimate oa = e.Add<OpponentAnimate>();
 			oa.MainMOFO = oa.shooterHolder = e;
 			oa.root = Part(e, "Root", 0, 0.3f, 0, 0.14f, 0.1f, 0.1f);
@@ -279,20 +299,7 @@ namespace Player
 			oa.footR = Part(e, "footR", 0.05f, 0.015f, 0.02f, 0.06f, 0.03f, 0.1f);
 			oa.gun = Obj("Gun", oa.armR, 0, -0.6f, 0.6f).Renders();
 			oa.gun.Add<Rigidbody>();
-			GameObject barrel = Obj("GunBarrel", oa.gun, 0, 0, 1).Sounds();
-			if (runner)
-			{
-				OpponentShootRunner osr = e.Add<OpponentShootRunner>();
-				osr.barrelObj = barrel;
-				oa.armR.Add<RunnerLookAt>();
-			}
-			else
-			{
-				OpponentShoot os = e.Add<OpponentShoot>();
-				os.barrelObj = barrel;
-				if (twoGuns) os.barrelObj2 = Obj("GunBarrel2", oa.armL, 0, -0.6f, 0.6f).Sounds();
-			}
-			return Prefab(e);
+			return oa;
 		}
 
 		static GameObject Part(GameObject body, string name, float x, float y, float z, float sx, float sy, float sz)

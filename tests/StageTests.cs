@@ -11,7 +11,9 @@ namespace Tests
 		static Play Level(int n)
 		{
 			Play p = new Play(Save, "--scene", "GSMainMenu");
-			p.Run("click ButtonLevel0" + n + "\nwait 0.6\nclick Continue\nwait 0.1\nclick Continue02\nwait 12");
+			p.Run("click ButtonLevel0" + n + "\nwait 0.6\nclick Continue\nwait 0.1\nclick Continue02\nwait 10");
+			Play.Find<HitScript>().Heal(100);
+			p.Run("wait 2");
 			return p;
 		}
 
@@ -36,8 +38,7 @@ namespace Tests
 		static void Clear(Play p, MainEnemyHolder meh)
 		{
 			meh.kills = meh.sectionKills;
-			p.Run("wait 8");
-			Play.Find<HitScript>().Heal(100);
+			for (int i = 0; i < 8; i++) { Play.Find<HitScript>().Heal(100); p.Run("wait 1"); }
 		}
 
 		[Fact]

@@ -160,7 +160,7 @@ namespace UnityEngine
 				}
 				Fire(s, from, to, first);
 				s.clipRef.Sample(transform, Mathf.Clamp(to, 0, len));
-				if (!loop && (to >= len || to <= 0) && s.enabled && !(s.speed == 0)) Halt(s);
+				if (!loop && s.enabled && ((s.speed > 0 && to >= len) || (s.speed < 0 && to <= 0))) Halt(s);
 			}
 			if (queue.Count > 0 && !isPlaying)
 			{

@@ -509,6 +509,7 @@ public class CamHoverPoint : MonoBehaviour
 
 	public virtual void  EnemyReady()
 	{
+		enemyReady = true;
 		StartCoroutine(enemy.GetComponent<BossMain>().Ready());
 	}
 
