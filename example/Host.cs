@@ -36,7 +36,7 @@ namespace Player
 			Engine.Reset();
 			FreshStatics();
 			Input.keysDown.Clear();
-			Input.mouseDown = Input.mouseHeld = false;
+			Input.mouseDown = false;
 			Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
 			PlayerPrefs.UseFile(prefs);
 			Debug.Output = s => output.WriteLine("log " + s);

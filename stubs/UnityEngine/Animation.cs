@@ -9,7 +9,6 @@ namespace UnityEngine
 {
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 	public enum QueueMode { CompleteOthers, PlayNow }
-	public enum PlayMode { StopSameLayer, StopAll }
 
 	public sealed class AnimationEvent
 	{
@@ -75,7 +74,6 @@ namespace UnityEngine
 		public AnimationClip clip { get { return clipRef; } }
 		public string name { get { return clipRef.name; } }
 		public float length { get { return clipRef.length; } }
-		public float normalizedTime { get { return length > 0 ? time / length : 0; } set { time = value * length; } }
 	}
 
 	public class Animation : Behaviour
@@ -94,8 +92,6 @@ namespace UnityEngine
 			s.wrapMode = c.wrapMode;
 			states[newName] = s;
 		}
-
-		public AnimationClip GetClip(string name) { return State(name).clipRef; }
 
 		// a clip nobody described plays as a blank clip of one second
 		AnimationState State(string name)

@@ -284,7 +284,6 @@ namespace UnityEngine
 		public static float deltaTime { get; private set; }
 		public static float unscaledDeltaTime { get; private set; }
 		public static float time { get { return (float)now; } }
-		public static float realtimeSinceStartup { get; private set; }
 		public static int frameCount { get; private set; }
 		public static float timeScale { get { return scale; } set { scale = value < 0 ? 0 : value; } }
 		internal static void Advance(float dt)
@@ -293,9 +292,8 @@ namespace UnityEngine
 			unscaledDeltaTime = dt;
 			deltaTime = dt * scale;
 			now += deltaTime;
-			realtimeSinceStartup += dt;
 		}
-		internal static void Reset() { now = 0; scale = 1; frameCount = 0; deltaTime = 0; realtimeSinceStartup = 0; }
+		internal static void Reset() { now = 0; scale = 1; frameCount = 0; deltaTime = 0; }
 	}
 
 	public static class Screen
@@ -319,17 +317,12 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 		/// <summary>The left button went down this frame.</summary>
 		public static bool mouseDown;
-		/// <summary>The left button is held.</summary>
-		public static bool mouseHeld;
 		/// <summary>Keys pressed this frame.</summary>
 		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 
 		public static bool GetButtonDown(string button) { return button == "Fire1" && mouseDown; }
-		public static bool GetButton(string button) { return button == "Fire1" && (mouseDown || mouseHeld); }
 		public static bool GetMouseButtonDown(int b) { return b == 0 && mouseDown; }
-		public static bool GetMouseButton(int b) { return b == 0 && (mouseDown || mouseHeld); }
 		public static bool GetKeyDown(KeyCode k) { return keysDown.Contains(k); }
-		public static bool GetKey(KeyCode k) { return keysDown.Contains(k); }
 	}
 
 	public static class Debug
@@ -337,8 +330,6 @@ namespace UnityEngine
 		/// <summary>Where Debug.Log goes; the host prints it.</summary>
 		public static Action<string> Output = s => Console.WriteLine("log " + s);
 		public static void Log(object message) { Output(message == null ? "Null" : message.ToString()); }
-		public static void LogError(object message) { Log(message); }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 	}
 }
