@@ -179,14 +179,8 @@ namespace Player
 			foreach (GameObject g in Engine.Objects)
 			{
 				if (!g.activeInHierarchy) continue;
-				foreach (AudioSource a in Sources(g)) if (a.isPlaying) { output.WriteLine("sound " + g.name); break; }
+				if (g.audio != null && g.audio.isPlaying) output.WriteLine("sound " + g.name);
 			}
-		}
-
-		static IEnumerable<AudioSource> Sources(GameObject g)
-		{
-			AudioSource a = g.audio;
-			if (a != null) yield return a;
 		}
 
 		static bool Seen(Vector3 world)

@@ -102,39 +102,45 @@ namespace Player
 			GameObject dual = Obj("TutDual", null, 0, 10, 4).Renders().Animates();
 			TutDuals td = dual.Add<TutDuals>();
 			sm.tutDualHolder = dual;
-			td.infoText01 = Text("DualInfo01", dual, 0, 0.8f, -0.1f, "Dual shot: both guns fire at once");
-			td.infoText02 = Text("DualInfo02", dual, 0, 0.8f, -0.1f, "Press S during a level");
-			td.infoText03 = Text("DualInfo03", dual, 0, 0.8f, -0.1f, "Click two targets: each gun takes one");
+			td.infoText01 = Page("DualInfo01", dual, "Dual shot: both guns fire at once");
+			td.infoText02 = Page("DualInfo02", dual, "Press S during a level");
+			td.infoText03 = Page("DualInfo03", dual, "Click two targets: each gun takes one");
 			td.bulletsLeft = Obj("BulletsLeft", dual, -1.5f, 0.2f, -0.1f).Renders().Animates();
 			td.bulletsRight = Obj("BulletsRight", dual, 1.5f, 0.2f, -0.1f).Renders().Animates();
 			td.dualIcon = Obj("DualIcon", dual, -1.5f, -0.6f, -0.1f).Renders().Animates();
 			td.mouseIcon = MouseIcon("DualMouse", dual);
 			ArrowDual ad = td.mouseIcon.Add<ArrowDual>();
 			ad.dualIcon = td.dualIcon;
-			ad.target01 = Obj("DualTarget01", dual, -0.5f, -0.6f, -0.1f).Renders().Animates().Hidden();
-			ad.target02 = Obj("DualTarget02", dual, 0.5f, -0.6f, -0.1f).Renders().Animates().Hidden();
+			ad.target01 = Target("DualTarget01", dual, -0.5f);
+			ad.target02 = Target("DualTarget02", dual, 0.5f);
 			td.nextButton = Button("Next", "Untagged", dual, 1.5f, -1.2f, "Next").Sounds();
 			td.nextButton.Add<NextButton>().dualHolder = dual;
 
 			GameObject quick = Obj("TutQuick", null, 0, 10, 4).Renders().Animates();
 			TutQuick tq = quick.Add<TutQuick>();
 			sm.tutQuickHolder = quick;
-			tq.infoText01 = Text("QuickInfo01", quick, 0, 0.8f, -0.1f, "Quick draw: fan the right gun");
-			tq.infoText02 = Text("QuickInfo02", quick, 0, 0.8f, -0.1f, "Press D during a level");
-			tq.infoText03 = Text("QuickInfo03", quick, 0, 0.8f, -0.1f, "Click up to the gun's bullets");
-			tq.infoText04 = Text("QuickInfo04", quick, 0, 0.8f, -0.1f, "Then press Space to fire them all");
+			tq.infoText01 = Page("QuickInfo01", quick, "Quick draw: fan the right gun");
+			tq.infoText02 = Page("QuickInfo02", quick, "Press D during a level");
+			tq.infoText03 = Page("QuickInfo03", quick, "Click up to the gun's bullets");
+			tq.infoText04 = Page("QuickInfo04", quick, "Then press Space to fire them all");
 			tq.bulletsRight = Obj("QuickBullets", quick, 1.5f, 0.2f, -0.1f).Renders().Animates();
 			tq.mouseIcon = MouseIcon("QuickMouse", quick);
 			ArrowQuick aq = tq.mouseIcon.Add<ArrowQuick>();
 			aq.quickIcon = Obj("QuickIcon", quick, -1.5f, -0.6f, -0.1f).Renders().Animates();
-			aq.target01 = Obj("QuickTarget01", quick, -1, -0.6f, -0.1f).Renders().Animates().Hidden();
-			aq.target02 = Obj("QuickTarget02", quick, -0.5f, -0.6f, -0.1f).Renders().Animates().Hidden();
-			aq.target03 = Obj("QuickTarget03", quick, 0, -0.6f, -0.1f).Renders().Animates().Hidden();
-			aq.target04 = Obj("QuickTarget04", quick, 0.5f, -0.6f, -0.1f).Renders().Animates().Hidden();
-			aq.target05 = Obj("QuickTarget05", quick, 1, -0.6f, -0.1f).Renders().Animates().Hidden();
+			aq.target01 = Target("QuickTarget01", quick, -1);
+			aq.target02 = Target("QuickTarget02", quick, -0.5f);
+			aq.target03 = Target("QuickTarget03", quick, 0);
+			aq.target04 = Target("QuickTarget04", quick, 0.5f);
+			aq.target05 = Target("QuickTarget05", quick, 1);
 			GameObject next = Button("NextQuick", "Untagged", quick, 1.5f, -1.2f, "Next").Sounds();
 			next.Add<NextButtonQuick>().quickHolder = quick;
 		}
+
+		// a page of a tutorial's text, shown by its script one at a time
+		static TextMesh Page(string name, GameObject box, string text) { return Text(name, box, 0, 0.8f, -0.1f, text); }
+
+		// a target the tutorial's mouse icon shows, hidden until its event
+		static GameObject Target(string name, GameObject box, float x) { return Obj(name, box, x, -0.6f, -0.1f).Renders().Animates().Hidden(); }
 
 		// the tutorial's mouse icon, faded out until its page comes
 		static GameObject MouseIcon(string name, GameObject box)

@@ -93,24 +93,20 @@ namespace UnityEngine
 			Func<object, object> remap = o => o != null && map.ContainsKey(o) ? map[o] : o;
 			foreach (object o in map.Values)
 			{
-				Component c = o as Component;
-				if (c == null) continue;
-				c.Remap(remap);
-				for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Component) && t != null; t = t.BaseType)
-				{
-					if (!(c is MonoBehaviour)) break;
+				MonoBehaviour m = o as MonoBehaviour;
+				if (m == null) continue;
+				for (Type t = m.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
-						object v = f.GetValue(c);
-						if (v is Object) f.SetValue(c, remap(v));
+						object v = f.GetValue(m);
+						if (v is Object) f.SetValue(m, remap(v));
 						else if (v is Array && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
 						{
 							Array a = (Array)((Array)v).Clone();
 							for (int i = 0; i < a.Length; i++) a.SetValue(remap(a.GetValue(i)), i);
-							f.SetValue(c, a);
+							f.SetValue(m, a);
 						}
 					}
-				}
 			}
 			if (copy.activeInHierarchy) foreach (GameObject g in Tree(copy)) if (g.activeInHierarchy) AwakeAll(g);
 			return original is GameObject ? (Object)copy : (Object)map[original];

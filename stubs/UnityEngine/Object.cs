@@ -67,8 +67,6 @@ namespace UnityEngine
 			c.destroyed = false;
 			return c;
 		}
-		// re-points references into the original hierarchy at their copies
-		internal virtual void Remap(Func<object, object> map) { }
 	}
 
 	public class Behaviour : Component
