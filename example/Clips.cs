@@ -57,7 +57,7 @@ namespace Player
 			new object[] { "ArmDrawRight", "ShoulderDraw", 0.5f, "0.5 GunReady" },
 			new object[] { "ArmDrawRight", "PrepareShot", 0.2f, "0.2 ShootR" },
 			new object[] { "ArmDrawRight", "ShoulderShootR", 0.5f, "0.1 CockSound", "0.3 CockAction", "0.5 Cocked" },
-			new object[] { "ArmDrawRight", "Idle2Side", 0.5f, "0.5 ShootSide" },
+			new object[] { "ArmDrawRight", "Idle2Side", 0.5f },
 			new object[] { "ArmDrawRight", "DualDraw", 0.5f, "0.5 DrawCocked" },
 			new object[] { "ArmEvents", "DualDrawEvents", 0.3f, "0.1 ShootDraw", "0.3 GunReady" },
 			new object[] { "ArmCocker", "DrawCocker", 0.3f, "0.3 StartSelection" },

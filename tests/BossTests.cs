@@ -83,9 +83,10 @@ namespace Tests
 			Assert.Equal(5, ArmsHolder.bulletsL);
 			Assert.Equal(5, ArmsHolder.bulletsR);
 			Play side = Drawn();
-			side.Run("click Side Arm\nwait 0.1\nclick 450 300\nclick 500 300\nkey Space\nwait 1.5");
+			side.Run("click Side Arm\nwait 0.1\nclick 450 300\nclick 500 300\nclick 350 250\nkey Space\nwait 1.5");
 			Assert.Equal(1f, Time.timeScale);
-			Assert.Equal(5, ArmsHolder.bulletsR);
+			Assert.Equal(3, ArmsHolder.bulletsR);
+			Assert.Contains("button Side Arm", side.Run("wait 1.5\nshow"));
 		}
 	}
 }

@@ -14,5 +14,6 @@ public class SelectPOS : MonoBehaviour {
 		}
 
 	public void Cocked (){
+		StartCoroutine(mainCam.GetComponent<CamHoverPoint>().FireShots());
 		}
 }

@@ -88,6 +88,11 @@ public class ShootingArm : MonoBehaviour
         {
             Quaternion rotationResetArmSide = Quaternion.LookRotation(hitObject - transform.position);
             transform.rotation = Quaternion.Slerp(transform.rotation, rotationResetArmSide, Time.deltaTime * moveSpeed);
+            if (rotationResetArmSide == transform.rotation)
+            {
+                moveArmSide = false;
+                ShootSide();
+            }
         }
 
     }
