@@ -111,7 +111,7 @@ namespace Player
 		// the rig's start clip of each level, and its move to each next stage
 		static object[] Rig(string name)
 		{
-			if (System.Text.RegularExpressions.Regex.IsMatch(name, @"^StartL\d$")) return new object[] { name, 2f, "2 StartSpawns" };
+			if (System.Text.RegularExpressions.Regex.IsMatch(name, @"^StartL\d$")) return new object[] { name, 2f, "2 PosterAnimateDown", "2 StartSpawns" };
 			if (System.Text.RegularExpressions.Regex.IsMatch(name, @"^MoveToL\d_\d$")) return new object[] { name, 2f, "2 StartTesting" };
 			return null;
 		}

@@ -110,9 +110,9 @@ namespace Player
 			ch.bulletsNavText = Text("NavyBullets", ui, 0.55f, -0.5f, 1, "");
 			ch.bullets45Text = Text("ColtBullets", ui, 0.55f, -0.45f, 1, "");
 			ch.bulletsHCText = Text("HCBullets", ui, 0.55f, -0.4f, 1, "");
-			GameObject music = Obj("LevelMusic").Sounds(true);
-			ic.musicIntro = music;
-			ws.levelMusicHolder = music;
+			ic.musicIntro = Obj("IntroMusic").Sounds();
+			ic.musicIntro.audio.clip = AudioClip.Create("IntroMusic", 44100 * 8, 1, 44100, false); // ends as the poster goes down
+			ws.levelMusicHolder = Obj("LevelMusic").Sounds(true);
 			GameObject pause = Obj("PauseHolder", ui, 0, 0, 1).Hidden();
 			pause.Add<PauseGUI>();
 			Text("PauseText", pause, 0, 0, 0, "Paused - press Return");
@@ -152,7 +152,7 @@ namespace Player
 			GameObject hit = Obj("HitPic", ui, 0, 0, 2).Tagged("HitPic").Renders().Sounds();
 			HitScript hsc = hit.Add<HitScript>();
 			hsc.uiCamera = ui; hsc.shootCam = cam; hsc.rightArm = armR; hsc.leftArm = armL; hsc.hideHolder = hide;
-			hsc.musicHolder = music;
+			hsc.musicHolder = ws.levelMusicHolder;
 			hsc.healthText = Text("Health", ui, -0.65f, 0.5f, 1, "");
 			hsc.healthText.gameObject.Animates();
 			hsc.dyingBlink = Hud("DyingBlink", ui, 0, 0, 2.1f).Animates();
@@ -227,7 +227,7 @@ namespace Player
 			GameObject stats = Obj("StatHolder").Sounds();
 			StatsMain sm = stats.Add<StatsMain>();
 			ah.statHolder = stats; dc.statHolder = stats;
-			sm.fadeGUI = fade; sm.mainCam = cam; sm.iconCamera = ui; sm.musicHolder = music;
+			sm.fadeGUI = fade; sm.mainCam = cam; sm.iconCamera = ui; sm.musicHolder = ws.levelMusicHolder;
 			sm.poster = Hud("StatsPoster", ui, 0, 2, 1).Animates();
 			sm.textKilled = Text("Killed", sm.poster, 0, 0.3f, -0.01f, "");
 			sm.textBounty = Text("BountyEarned", sm.poster, 0, 0.25f, -0.01f, "");

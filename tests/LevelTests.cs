@@ -21,13 +21,15 @@ namespace Tests
 			Assert.Null(GameObject.Find("Level01"));
 			Assert.Equal("Number2", GameObject.Find("PosterLevelNumber").renderer.material.mainTexture.name);
 			string start = p.Run("wait 1\nshow");
-			Assert.Contains("sound LevelMusic", start);
+			Assert.Contains("sound IntroMusic", start);
 			Assert.DoesNotContain("MainMenuMusic", start);
 			Assert.True(GameObject.Find("FadeScreen").guiTexture.color.a > 0.9f);
 			string cover = p.Run("wait 7.5\nshow");
 			Assert.True(GameObject.Find("FadeScreen").guiTexture.color.a <= 0);
 			Assert.Contains("text HideInfo: Press Space to take cover", cover);
-			Assert.Contains("text Kills: Kills 0/12", p.Run("wait 3\nshow"));
+			string stage = p.Run("wait 3\nshow");
+			Assert.Contains("text Kills: Kills 0/12", stage);
+			Assert.Contains("sound LevelMusic", stage);
 			Assert.Contains("int FirstPlay 1", p.Saved());
 			Play again = Start(Played);
 			Assert.DoesNotContain("HideInfo", again.Run("wait 8.5\nshow"));
