@@ -138,7 +138,9 @@ namespace Player
 			if (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t))
 			{
 				GameObject g = Placeholder(name, owner);
-				return g.GetComponent(t) ?? g.AddComponent(t);
+				Component c = g.GetComponent(t) ?? g.AddComponent(t);
+				if (c is Camera) ((Camera)c).enabled = false; // a blank camera draws nothing on the screen
+				return c;
 			}
 			return null;
 		}

@@ -124,8 +124,7 @@ namespace Player
 			if (xy.Length == 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
 				&& float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
 				return new Vector3(x, y, 0);
-			GameObject g = Find(arg);
-			if (g != null)
+			foreach (GameObject g in Named(arg))
 			{
 				Collider c = g.collider;
 				Vector3 world = c != null ? g.transform.TransformPoint(c.center) : g.transform.position;
@@ -142,8 +141,8 @@ namespace Player
 			return null;
 		}
 
-		// the first active object with that name, or at that path (Parent/Child)
-		static GameObject Find(string path)
+		// the active objects with that name, or at that path (Parent/Child)
+		static IEnumerable<GameObject> Named(string path)
 		{
 			string[] parts = path.Split('/');
 			foreach (GameObject g in Engine.Objects)
@@ -156,9 +155,8 @@ namespace Player
 					t = t.parent;
 					match = t != null && t.name == parts[i];
 				}
-				if (match) return g;
+				if (match) yield return g;
 			}
-			return null;
 		}
 
 		// what the screen shows: texts seen by a camera, what OnGUI drew, what plays
