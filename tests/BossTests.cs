@@ -82,6 +82,11 @@ namespace Tests
 			Assert.Equal(1f, Time.timeScale);
 			Assert.Equal(5, ArmsHolder.bulletsL);
 			Assert.Equal(5, ArmsHolder.bulletsR);
+			ArmsHolder.bulletsL = ArmsHolder.bulletsR = 1;
+			dual.Run("click Dual Pistols\nwait 0.1\nclick 300 300");
+			Assert.DoesNotContain("sound ArmsHolder", dual.Run("click 500 300\nshow"));
+			dual.Run("wait 3\nclick Dual Pistols\nwait 0.1\nkey Space\nwait 0.1");
+			Assert.Equal(1f, Time.timeScale);
 			Play side = Drawn();
 			side.Run("click Side Arm\nwait 0.1\nclick 450 300\nclick 500 300\nclick 350 250\nkey Space\nwait 1.5");
 			Assert.Equal(1f, Time.timeScale);

@@ -22,6 +22,7 @@ namespace Tests
 			bool right = Camera.main.WorldToScreenPoint(e.head.transform.position).x > Screen.width / 2;
 			string shot = p.Run(click + "\nwait 0.3\nshow");
 			Assert.Contains(right ? "sound AudioShotNavR" : "sound AudioShotNavL", shot);
+			Assert.DoesNotContain("NullReferenceException", shot);
 			Assert.True(e.dead);
 			string after = p.Run("wait 0.2\nshow");
 			Assert.Contains("text Kills: Kills 1/10", after);
@@ -99,7 +100,7 @@ namespace Tests
 		public void SlowMotionAndWhiskeyUseTheirStock()
 		{
 			Play p = Start(Stock);
-			p.Run("key A\nwait 0.1");
+			p.Run("key A\nwait 0.1\nkey W\nwait 0.1\nkey A\nwait 0.1");
 			Assert.Equal(0.5f, Time.timeScale);
 			Assert.Contains("label 5", p.Run("wait 0.5\nshow"));
 			string after = p.Run("wait 6\nshow");

@@ -6,7 +6,7 @@ namespace Tests
 {
 	public class StageTests
 	{
-		const string Save = "int pPrefs 1\nint CurrentMoney 500\nint GunNumber 1\nint FirstPlay 1\nint LevelLocked02 0\nint LevelLocked04 0\nint LevelLocked07 0\n";
+		const string Save = "int pPrefs 1\nint CurrentMoney 500\nint GunNumber 1\nint FirstPlay 1\nint LevelLocked02 0\nint LevelLocked04 0\nint LevelLocked07 0\nint LevelLocked08 0\n";
 
 		static Play Level(int n)
 		{
@@ -57,6 +57,16 @@ namespace Tests
 			Assert.Contains("text Stage: Stage 4", four.Run("show"));
 			Clear(four, meh);
 			Assert.Contains("text Killed:", four.Run("show"));
+		}
+
+		[Fact]
+		public void CompletingLevelEightUnlocksLevelNine()
+		{
+			Play p = Level(8);
+			MainEnemyHolder meh = Play.Find<MainEnemyHolder>();
+			for (int i = 0; i < 4; i++) Clear(p, meh);
+			Assert.Contains("text Killed:", p.Run("show"));
+			Assert.Contains("int LevelLocked09 0", p.Saved());
 		}
 
 		[Fact]

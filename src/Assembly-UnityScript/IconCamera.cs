@@ -148,7 +148,7 @@ public class IconCamera : MonoBehaviour
 		RaycastHit hit;
 		Ray ray = this.camera.ScreenPointToRay(Input.mousePosition);
 		if (Physics.Raycast(ray.origin, ray.direction * 1000, out hit)) { Debug.DrawRay(ray.origin, ray.direction * 1000, Color.yellow); }
-		if (Input.GetButtonDown("Fire1") && hit.collider.tag == "ButtonContinue")
+		if (Input.GetButtonDown("Fire1") && hit.collider != null && hit.collider.tag == "ButtonContinue")
 		{
 			this.buttonClick.audio.Play();
 			Application.LoadLevel("GSMainMenu");
@@ -161,21 +161,21 @@ public class IconCamera : MonoBehaviour
 		}
 		if (!this.dead)
 		{
-			if (Input.GetButtonDown("Fire1") && hit.collider.tag == "GunCylinderLeft")
+			if (Input.GetButtonDown("Fire1") && hit.collider != null && hit.collider.tag == "GunCylinderLeft")
 			{
 				CameraHit.startReloadLeft = true;
 			}
-			if (Input.GetButtonDown("Fire1") && hit.collider.tag == "GunCylinderRight")
+			if (Input.GetButtonDown("Fire1") && hit.collider != null && hit.collider.tag == "GunCylinderRight")
 			{
 				CameraHit.startReloadRight = true;
 			}
 			if (this.ready)
 			{
-				if (Input.GetButtonDown("Fire1") && hit.collider.tag == "GunCylinderLeft")
+				if (Input.GetButtonDown("Fire1") && hit.collider != null && hit.collider.tag == "GunCylinderLeft")
 				{
 					CameraHit.startReloadLeft = true;
 				}
-				if (Input.GetButtonDown("Fire1") && hit.collider.tag == "GunCylinderRight")
+				if (Input.GetButtonDown("Fire1") && hit.collider != null && hit.collider.tag == "GunCylinderRight")
 				{
 					CameraHit.startReloadRight = true;
 				}
@@ -183,7 +183,7 @@ public class IconCamera : MonoBehaviour
 				{
 					if (!(Input.mousePosition.y >= 90))
 					{
-						if (hit.transform.root.gameObject.name == "uiCamera")
+						if (hit.collider != null && hit.transform.root.gameObject.name == "uiCamera")
 						{
 							this.icon = hit.collider.gameObject;
 							this.iconParent = this.icon.transform.parent.gameObject;

@@ -188,8 +188,8 @@ public class OpponentShoot : MonoBehaviour {
 	}
 
 	public void ShootBulletDouble1(){
-		barrelObj2.audio.Play ();
-		GameObject smokeObj = (GameObject)Instantiate (smoke, barrelObj2.transform.position, barrelObj.transform.rotation);
+		barrelObj.audio.Play ();
+		GameObject smokeObj = (GameObject)Instantiate (smoke, barrelObj.transform.position, barrelObj.transform.rotation);
 		CalculateHitPoints ();
 	}
 

@@ -39,6 +39,10 @@ public class ArmRay : MonoBehaviour{
 			
 		if (castRay){
 			StatsMain.tempShots++;
+			if (hit.collider == null){
+				castRay = false;
+				return;
+			}
 			enemy = hit.collider.gameObject;
 			
 			enemyRoot = enemy.transform.root.gameObject;
@@ -66,6 +70,7 @@ public class ArmRay : MonoBehaviour{
 			}
 			
 			Vector3 spawnLocation = hit.point;
+			hitDirection = ray.direction;
 			
 			if (hit.collider.CompareTag("Head")){
 				hitDirection = ray.direction;

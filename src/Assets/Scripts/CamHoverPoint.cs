@@ -235,7 +235,7 @@ public class CamHoverPoint : MonoBehaviour
 					offsetActive = 0;
 				}
 				else {
-					armHolder.GetComponent<ArmsHolder>().Switcher((Vector3)dualVectors[0], (int)Input.mousePosition.x);
+					if (vectorCount > 0) armHolder.GetComponent<ArmsHolder>().Switcher((Vector3)dualVectors[0], (int)Input.mousePosition.x);
 					dualVectors.Clear();
 					vectorCount = 0;
 					fireDuals = false;
@@ -254,6 +254,7 @@ public class CamHoverPoint : MonoBehaviour
 		}
 		Vector3 point;
 		if (Input.GetButtonDown("Fire1") && levelStart) {
+			bool fireNormal = fireNorm;
 			if (bossReady) {
 				if (drawReady) {
 					if (fireNorm) armHolder.GetComponent<ArmsHolder>().DrawShot((Vector3)hitInfo2.point, (int)Input.mousePosition.x);
@@ -300,8 +301,8 @@ public class CamHoverPoint : MonoBehaviour
 					}
 				}
 				if (!(Input.mousePosition.y <= 100)) {
-					if (fireNorm) armHolder.GetComponent<ArmsHolder>().Switcher((Vector3)hitInfo2.point, (int)Input.mousePosition.x);
-					if (enemyReady && gunDrawn && !shooting) {
+					if (fireNormal) armHolder.GetComponent<ArmsHolder>().Switcher((Vector3)hitInfo2.point, (int)Input.mousePosition.x);
+					if (enemyReady && gunDrawn && !shooting && hitInfo2.collider != null) {
 						point = hitInfo2.point;
 						if (hitInfo2.collider.CompareTag("Head")) {
 							point = hitInfo2.point;

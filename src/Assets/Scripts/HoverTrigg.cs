@@ -9,7 +9,9 @@ public class HoverTrigg : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		transform.LookAt(Input.mousePosition);
+		mousePOS = Input.mousePosition;
+		mousePOS.z = Camera.main.WorldToScreenPoint(transform.position).z;
+		transform.LookAt(Camera.main.ScreenToWorldPoint(mousePOS));
 	}
 
 	public virtual void  Main()

@@ -291,6 +291,7 @@ public class StatsMain : MonoBehaviour {
 					}
 			PlayerPrefs.SetFloat("HitPercentageL8", tempHitPercent02);
 			PlayerPrefs.SetInt("HeadShots08", tempHeadTotal2);
+			PlayerPrefs.SetInt("LevelLocked09", 0);
 			}
 		if(this.currentLevel == 9){
 			tempHeadTotal = PlayerPrefs.GetInt("HeadShots09");

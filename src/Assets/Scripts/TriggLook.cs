@@ -6,7 +6,9 @@ public class TriggLook : MonoBehaviour
 {
 	public virtual void  Update()
 	{
-		transform.LookAt(Input.mousePosition);
+		Vector3 mousePOS = Input.mousePosition;
+		mousePOS.z = Camera.main.WorldToScreenPoint(transform.position).z;
+		transform.LookAt(Camera.main.ScreenToWorldPoint(mousePOS));
 	}
 
 	public virtual void  Main()

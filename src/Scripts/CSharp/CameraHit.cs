@@ -457,7 +457,7 @@ public class CameraHit : MonoBehaviour {
 				changeWeapon = true;
 				((IconCamera)iconCam.GetComponent(typeof(IconCamera))).SelectGun("IconNavy");
 				SetBulletText(gunNumber);
-			}else((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
+			}else if(fireNormal && !HitScript.special)((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
 			if(Input.GetKeyDown (KeyCode.Alpha2) && gunNumber != 2) { // Colt L
 				if(coltLBulletsR > 0 || coltLBulletsL > 0){
 					gunNumber = 2;
@@ -466,7 +466,7 @@ public class CameraHit : MonoBehaviour {
 					((IconCamera)iconCam.GetComponent(typeof(IconCamera))).SelectGun("IconColt");
 					SetBulletText(gunNumber);
 				}
-			}else((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
+			}else if(fireNormal && !HitScript.special)((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
 			if(Input.GetKeyDown (KeyCode.Alpha3) && gunNumber != 3) { // HC
 				if(hcBulletsR > 0 || hcBulletsL > 0){
 					gunNumber = 3;
@@ -475,7 +475,7 @@ public class CameraHit : MonoBehaviour {
 					((IconCamera)iconCam.GetComponent(typeof(IconCamera))).SelectGun("IconHC");
 					SetBulletText(gunNumber);
 				}	
-			}else((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
+			}else if(fireNormal && !HitScript.special)((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
 			if(changeWeapon && !resetLeftArm && !resetRightArm && !prepareLeft && !prepareRight){
 				changeWeapon = false; 
 				((HideScript)hideMain.GetComponent(typeof(HideScript))).gunNumber = gunNumber;
@@ -706,6 +706,8 @@ public class CameraHit : MonoBehaviour {
 			StartCoroutine(((SpecialAttackTimer)specialTimer.GetComponent(typeof(SpecialAttackTimer))).StartDual());
 		}else{
 			AssetHolder.dualNum += 1;
+			myPoints += 20;
+			HideScript.canHide = true;
 			((IconCamera)iconCam.GetComponent(typeof(IconCamera))).IconsUp();
 			specialOverlay.SetActive(false);
 		}
@@ -743,7 +745,7 @@ public class CameraHit : MonoBehaviour {
 			armCocker.animation.Play("DrawCockerDn");
 			((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ready = true;
 			((IconCamera)iconCam.GetComponent(typeof(IconCamera))).ResetActiveSpecials();
-			if(bulletsR == 0 || coltLBulletsR == 0 || hcBulletsR == 0){
+			if((gunNumber == 1 && bulletsR == 0) || (gunNumber == 2 && coltLBulletsR == 0) || (gunNumber == 3 && hcBulletsR == 0)){
 				armRight.animation.CrossFade("DrawDown");
 				gunDownR = true;
 			}else armRight.animation.CrossFade("ShoulderDraw");

@@ -104,6 +104,8 @@ public class ShootingArm : MonoBehaviour
         Ray ray = new Ray(transform.position, transform.forward);
         if (Physics.Raycast(ray.origin, ray.direction * 1000f, out hit))
             Debug.DrawRay(ray.origin, ray.direction * 1000f, Color.yellow);
+        if (hit.collider == null)
+            castRay = false;
         if (castRay)
         {
             enemy = hit.collider.gameObject;

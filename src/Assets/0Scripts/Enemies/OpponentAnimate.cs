@@ -151,9 +151,9 @@ public class OpponentAnimate : MonoBehaviour
 			healthPoints -= damage;
 			if(hitName == "Head" || hitName == "Heart")//TOP
 				hitPoints = 25;
-			if(hitName == "Root" || hitName == "Spine")//MIDDLE
+			if(hitName == "Root" || hitName == "Spine" || hitName == "Belly" || hitName == "Hips")//MIDDLE
 				hitPoints = 10;
-			if(hitName == "ArmL" || hitName == "ArmR" || hitName == "ElbowL" || hitName == "ElbowR" || hitName == "LegR" || hitName == "LegL" || hitName == "KneeL" || hitName == "KneeR")//BOTTOM
+			if(hitName == "ArmL" || hitName == "ArmR" || hitName == "ElbowL" || hitName == "ElbowR" || hitName == "LegR" || hitName == "LegL" || hitName == "KneeL" || hitName == "footL" || hitName == "KneeR" || hitName == "footR")//BOTTOM
 				hitPoints = 5;
 			if(healthPoints <= 0)
 				{

@@ -162,13 +162,13 @@ public class OpponentAnimateRunner : MonoBehaviour
 			kneeR.rigidbody.AddForce(0,90,40, ForceMode.Impulse);}
 		if(hitName == "Hips"){
 			damage = 10;
-			kneeR.rigidbody.AddForce(0,90,40, ForceMode.Impulse);}
+			root.rigidbody.AddForce(0,90,40, ForceMode.Impulse);}
 		
 		if(!dead){
 			healthPoints -= damage;
 			if(hitName == "Head" || hitName == "Heart")
 				hitPoints = 25;
-			if(hitName == "Root" || hitName == "Spine")
+			if(hitName == "Root" || hitName == "Spine" || hitName == "Belly" || hitName == "Hips")
 				hitPoints = 10;
 			if(hitName == "ArmL" || hitName == "ArmR" || hitName == "ElbowL" || hitName == "ElbowR" || hitName == "LegR" || hitName == "LegL" || hitName == "KneeL" || hitName == "KneeR")
 				hitPoints = 5;

@@ -283,6 +283,7 @@ public class ArmsHolder : MonoBehaviour
 
 	public virtual void ReadyBoss()
 	{
+		StopAllCoroutines();
 		bossReady = true;
 		animation.Play("BossMoveL1");
 		bulletsR = 6;
@@ -293,6 +294,10 @@ public class ArmsHolder : MonoBehaviour
 		cockingR = true;
 		reloadL = false;
 		reloadR = false;
+		offsetReloadR = 900;
+		offsetReloadL = 900;
+		GunDrawnR.haveAmmo = true;
+		GunDrawnL.haveAmmo = true;
 		gunCylinderL = bulletArr[6];
 		gunCylinderR = bulletArr[6];
 		CamHoverPoint.rReloading = false;
