@@ -73,7 +73,6 @@ public class ArmRay : MonoBehaviour{
 			hitDirection = ray.direction;
 			
 			if (hit.collider.CompareTag("Head")){
-				hitDirection = ray.direction;
 				spawnLocation = hit.point;
 				hitName = "Head";
 				Instantiate(blood, hit.point, transform.rotation);
