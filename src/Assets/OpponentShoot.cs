@@ -52,12 +52,16 @@ public class OpponentShoot : MonoBehaviour {
 
 		if (startSlow == true) {
 			startSlow = false;
-			SlowPitch ();
+			foreach (OpponentShoot opponent in FindObjectsOfType(typeof(OpponentShoot))) {
+				opponent.SlowPitch ();
+			}
 		}
 
 		if (stopSlow == true) {
 			stopSlow = false;
-			NormalPitch();
+			foreach (OpponentShoot opponent in FindObjectsOfType(typeof(OpponentShoot))) {
+				opponent.NormalPitch();
+			}
 		}
 		
 	}
