@@ -70,8 +70,4 @@ public class BossMain : MonoBehaviour
         
         hitChance = Random.Range(1, 100);
     }
-    
-    public virtual void Main()
-    {
-    }
 }

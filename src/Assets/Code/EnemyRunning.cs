@@ -12,8 +12,4 @@ public class EnemyRunning : MonoBehaviour
     {
         transform.Translate(Vector3.forward * Time.deltaTime * 0.5f);
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -13,8 +13,4 @@ public class HoverTrigg : MonoBehaviour
 		mousePOS.z = Camera.main.WorldToScreenPoint(transform.position).z;
 		transform.LookAt(Camera.main.ScreenToWorldPoint(mousePOS));
 	}
-
-	public virtual void  Main()
-	{
-	}
 }

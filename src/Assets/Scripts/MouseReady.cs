@@ -21,8 +21,4 @@ public class MouseReady : MonoBehaviour
 	{
 		print("Shoot");
 	}
-
-	public virtual void  Main()
-	{
-	}
 }

@@ -10,8 +10,4 @@ public class TriggLook : MonoBehaviour
 		mousePOS.z = Camera.main.WorldToScreenPoint(transform.position).z;
 		transform.LookAt(Camera.main.ScreenToWorldPoint(mousePOS));
 	}
-
-	public virtual void  Main()
-	{
-	}
 }

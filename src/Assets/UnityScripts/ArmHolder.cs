@@ -430,7 +430,4 @@ public class ArmHolder : MonoBehaviour
 		((MainEnemyHolder)enemyHolder.GetComponent(typeof(MainEnemyHolder))).ResetSpawns(lNum);
 		runnerCollider.SetActive(true);
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -37,8 +37,4 @@ public class DualDraw : MonoBehaviour
         }
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -105,8 +105,4 @@ public class GunDrawnL : MonoBehaviour
     {
         gun.animation.Play(cockAnimation);
     }
-
-    public virtual void Main()
-    {
-    }
 }

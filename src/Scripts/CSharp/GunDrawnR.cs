@@ -114,8 +114,4 @@ public class GunDrawnR : MonoBehaviour
     {
         gun.animation.Play(cockAnimation);
     }
-
-    public virtual void Main()
-    {
-    }
 }

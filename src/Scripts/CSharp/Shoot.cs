@@ -6,10 +6,6 @@ public class Shoot : MonoBehaviour
 {
     public GameObject cocker;
 
-    public Shoot()
-    {
-    }
-
     public virtual void ShootGun()
     {
         CamHoverPoint.shooting = false;
@@ -19,9 +15,5 @@ public class Shoot : MonoBehaviour
     public virtual void CockWeapon()
     {
         cocker.animation.Play("Cock");
-    }
-
-    public virtual void Main()
-    {
     }
 }
