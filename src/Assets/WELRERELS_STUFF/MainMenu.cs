@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 
 [Serializable]
@@ -116,23 +115,18 @@ public class MainMenu : MonoBehaviour
     {
         assetHolder = GameObject.FindWithTag("AssetHolder");
         guiMoney.active = false;
-        int xLevelHolder = 0;
-        Vector3 iLevelHolder = levelHolder.transform.localPosition;
-        float tintermediaryLevelHolder;
-        Vector3 ointermediaryLevelHolder;
-        iLevelHolder.x = tintermediaryLevelHolder = xLevelHolder;
-        levelHolder.transform.localPosition = ointermediaryLevelHolder = iLevelHolder;
-        int xStoreHolder = -20;
-        Vector3 oStoreHolder = storeHolder.transform.localPosition;
-        float intermediaryStoreHolder;
-        oStoreHolder.x = intermediaryStoreHolder = xStoreHolder;
-        storeHolder.transform.localPosition = oStoreHolder;
+        Vector3 levelHolderPosition = levelHolder.transform.localPosition;
+        levelHolderPosition.x = 0;
+        levelHolder.transform.localPosition = levelHolderPosition;
+        Vector3 storeHolderPosition = storeHolder.transform.localPosition;
+        storeHolderPosition.x = -20;
+        storeHolder.transform.localPosition = storeHolderPosition;
         GetLevels();
         GetStats();
-        StarMusic();
+        StartMusic();
     }
 
-    public virtual void StarMusic()
+    public virtual void StartMusic()
     {
         AssetHolder.mainMenuMusic = true;
         mainMenuMusicHolder = GameObject.FindWithTag("MenuMusicHolder");
@@ -142,37 +136,30 @@ public class MainMenu : MonoBehaviour
     public virtual void  Update()
     {
         RaycastHit hit = new RaycastHit();
-        Ray direction = camera.ScreenPointToRay(Input.mousePosition);
-        if (Physics.Raycast(direction.origin, direction.direction * 1000, out hit)) Debug.DrawRay(direction.origin, direction.direction * 1000, Color.yellow);
+        Ray ray = camera.ScreenPointToRay(Input.mousePosition);
+        if (Physics.Raycast(ray.origin, ray.direction * 1000, out hit)) Debug.DrawRay(ray.origin, ray.direction * 1000, Color.yellow);
         if (Input.GetButtonDown("Fire1") && hit.collider != null)
         {
-            if ((hit.collider).tag == "ButtonBack")
+            if (hit.collider.tag == "ButtonBack")
             {
                 buttonClick.audio.Play();
                 Application.LoadLevel("StartMenu");
             }
-            if ((hit.collider).tag == "ButtonContinue")
+            if (hit.collider.tag == "ButtonContinue")
             {
                 buttonClick.audio.Play();
-                int xLevelHolder = -20;
-                Vector3 iLevelHolder = levelHolder.transform.localPosition;
-                float tintermediaryLevelHolder;
-                Vector3 ointermediaryLevelHolder;
-                iLevelHolder.x = tintermediaryLevelHolder = xLevelHolder;
-                levelHolder.transform.localPosition = ointermediaryLevelHolder = iLevelHolder;
-                int xStoreHolder = 0;
-                Vector3 oStoreHolder = storeHolder.transform.localPosition;
-                float intermediaryStoreHolder;
-                oStoreHolder.x = intermediaryStoreHolder = xStoreHolder;
-                storeHolder.transform.localPosition = oStoreHolder;
+                Vector3 levelHolderPosition = levelHolder.transform.localPosition;
+                levelHolderPosition.x = -20;
+                levelHolder.transform.localPosition = levelHolderPosition;
+                Vector3 storeHolderPosition = storeHolder.transform.localPosition;
+                storeHolderPosition.x = 0;
+                storeHolder.transform.localPosition = storeHolderPosition;
                 StoreMenu.currentLevel = selectedLevel;
                 guiMoney.active = true;
             }
-            if ((hit.collider).tag == "ButtonLevels")
+            if (hit.collider.tag == "ButtonLevels")
             {
-                string lName = null;
-                lName = (hit.collider).name;
-                SelectLevel(lName);
+                SelectLevel(hit.collider.name);
             }
         }
     }
@@ -187,9 +174,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 1;
             guiLevelName.text = "Level 1";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL1);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL1.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL1);
+            guiLevelMoney.text = "Bounty / $" + moneyL1;
+            guiHitPercentage.text = "Hit % / " + hitPercentL1.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL1;
             buttonClick.audio.Play();
             if (!levelWasSelected)
             {
@@ -222,9 +209,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 2;
             guiLevelName.text = "Level 2";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL2);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL2.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL2);
+            guiLevelMoney.text = "Bounty / $" + moneyL2;
+            guiHitPercentage.text = "Hit % / " + hitPercentL2.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL2;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -256,9 +243,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 3;
             guiLevelName.text = "Level 3";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL3);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL3.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL3);
+            guiLevelMoney.text = "Bounty / $" + moneyL3;
+            guiHitPercentage.text = "Hit % / " + hitPercentL3.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL3;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -290,9 +277,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 4;
             guiLevelName.text = "Level 4";
             guiStageNumber.text = "Stages 4";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL4);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL4.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL4);
+            guiLevelMoney.text = "Bounty / $" + moneyL4;
+            guiHitPercentage.text = "Hit % / " + hitPercentL4.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL4;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -324,9 +311,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 5;
             guiLevelName.text = "Level 5";
             guiStageNumber.text = "Stages 4";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL5);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL5.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL5);
+            guiLevelMoney.text = "Bounty / $" + moneyL5;
+            guiHitPercentage.text = "Hit % / " + hitPercentL5.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL5;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -358,9 +345,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 6;
             guiLevelName.text = "Level 6";
             guiStageNumber.text = "Stages 4";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL6);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL6.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL6);
+            guiLevelMoney.text = "Bounty / $" + moneyL6;
+            guiHitPercentage.text = "Hit % / " + hitPercentL6.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL6;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -392,9 +379,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 7;
             guiLevelName.text = "Level 7";
             guiStageNumber.text = "Stages 4";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL7);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL7.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL7);
+            guiLevelMoney.text = "Bounty / $" + moneyL7;
+            guiHitPercentage.text = "Hit % / " + hitPercentL7.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL7;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -426,9 +413,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 8;
             guiLevelName.text = "Level 8";
             guiStageNumber.text = "Stages 4";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL8);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL8.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL8);
+            guiLevelMoney.text = "Bounty / $" + moneyL8;
+            guiHitPercentage.text = "Hit % / " + hitPercentL8.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL8;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -459,9 +446,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 9;
             guiLevelName.text = "Level 9";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL9);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL9.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL9);
+            guiLevelMoney.text = "Bounty / $" + moneyL9;
+            guiHitPercentage.text = "Hit % / " + hitPercentL9.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL9;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -492,9 +479,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 10;
             guiLevelName.text = "Level 10";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL10);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL10.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL10);
+            guiLevelMoney.text = "Bounty / $" + moneyL10;
+            guiHitPercentage.text = "Hit % / " + hitPercentL10.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL10;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -525,9 +512,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 11;
             guiLevelName.text = "Level 11";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL11);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL11.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL11);
+            guiLevelMoney.text = "Bounty / $" + moneyL11;
+            guiHitPercentage.text = "Hit % / " + hitPercentL11.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL11;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -558,9 +545,9 @@ public class MainMenu : MonoBehaviour
             StoreMenu.currentLevel = 12;
             guiLevelName.text = "Level 12";
             guiStageNumber.text = "Stages 3";
-            guiLevelMoney.text = RuntimeServices.op_Addition("Bounty / $", moneyL12);
-            guiHitPercentage.text = RuntimeServices.op_Addition("Hit % / ", hitPercentL12.ToString("F2"));
-            guiHeadShots.text = RuntimeServices.op_Addition("Head shots / ", headShotsL12);
+            guiLevelMoney.text = "Bounty / $" + moneyL12;
+            guiHitPercentage.text = "Hit % / " + hitPercentL12.ToString("F2");
+            guiHeadShots.text = "Head shots / " + headShotsL12;
             if (!levelWasSelected)
             {
                 continueButton.animation.Play("ContinueMenu");
@@ -704,8 +691,5 @@ public class MainMenu : MonoBehaviour
     public virtual void LoadGame()
     {
         Application.LoadLevel("GSMainLevel");
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -21,15 +20,9 @@ public class Decals : MonoBehaviour
     {
         for (int i = 0; i < 20; i++)
         {
-            object instantiated = UnityEngine.Object.Instantiate(bullet, transform.position, Quaternion.identity);
-            var instantiated_casted = instantiated as GameObject;
-            bulletArr.Add(instantiated_casted);
+            bulletArr.Add(Instantiate(bullet, transform.position, Quaternion.identity) as GameObject);
         }
 
         print(bulletArr);
-    }
-
-    public virtual void Main()
-    {
     }
 }

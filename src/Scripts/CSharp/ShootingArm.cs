@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -99,8 +98,7 @@ public class ShootingArm : MonoBehaviour
 
     public virtual void Update()
     {
-        RaycastHit hit;
-        hit = new RaycastHit();
+        RaycastHit hit = new RaycastHit();
         Ray ray = new Ray(transform.position, transform.forward);
         if (Physics.Raycast(ray.origin, ray.direction * 1000f, out hit))
             Debug.DrawRay(ray.origin, ray.direction * 1000f, Color.yellow);
@@ -111,11 +109,7 @@ public class ShootingArm : MonoBehaviour
             enemy = hit.collider.gameObject;
             enemyRoot = enemy.transform.root.gameObject;
             Quaternion rot = Quaternion.FromToRotation(Vector3.up, hit.normal);
-            GameObject bul = null;
-            object bul_el0 = bulletArr[bListNum];
-            if (!(bul_el0 is GameObject))
-                bul_el0 = RuntimeServices.Coerce(bul_el0, typeof(GameObject));
-            bul = (GameObject)bul_el0;
+            GameObject bul = (GameObject)bulletArr[bListNum];
             if (hit.collider.CompareTag("Sign"))
             {
                 UnityEngine.Object.Instantiate(sparks, hitObject, Quaternion.identity);
@@ -234,9 +228,7 @@ public class ShootingArm : MonoBehaviour
     {
         for (int i = 0; i < 26; i++)
         {
-            object instantiated = UnityEngine.Object.Instantiate(bullet, transform.position, Quaternion.identity);
-            var instantiated_casted = instantiated as GameObject;
-            bulletArr.Add(instantiated_casted);
+            bulletArr.Add(Instantiate(bullet, transform.position, Quaternion.identity) as GameObject);
         }
 
     }
@@ -359,9 +351,5 @@ public class ShootingArm : MonoBehaviour
         {
         }
 
-    }
-
-    public virtual void Main()
-    {
     }
 }
