@@ -98,7 +98,6 @@ public class IconCamera : MonoBehaviour
 		coltHasBulletsR = true;
 		hcHasBulletsL = true;
 		hcHasBulletsR = true;
-		return;
 	}
 	public virtual void Start()
 	{
@@ -129,7 +128,6 @@ public class IconCamera : MonoBehaviour
 		this.StartCoroutine(this.GetActiveGun(this.gunNumber));
 		this.StartCoroutine(this.GetActiveSpecials());
 		this.StartCoroutine(this.MusicSwitcher());
-		return;
 	}
 	public virtual IEnumerator MusicSwitcher()
 	{
@@ -181,7 +179,7 @@ public class IconCamera : MonoBehaviour
 				}
 				if (Input.GetButtonDown("Fire1"))
 				{
-					if (!(Input.mousePosition.y >= 90))
+					if (Input.mousePosition.y < 90)
 					{
 						if (hit.collider != null && hit.transform.root.gameObject.name == "uiCamera")
 						{
@@ -254,7 +252,6 @@ public class IconCamera : MonoBehaviour
 				}
 			}
 		}
-		return;
 	}
 	public virtual IEnumerator GetActiveSpecials()
 	{
@@ -543,7 +540,6 @@ public class IconCamera : MonoBehaviour
 			this.spIcon04Num = AssetHolder.whiskeyNum;
 		}
 		this.IconsUp();
-		return;
 	}
 	public virtual IEnumerator GetActiveGun(int gunNum)
 	{
@@ -610,7 +606,6 @@ public class IconCamera : MonoBehaviour
 			((CameraHit)this.mainCam.GetComponent(typeof(CameraHit))).GunIconHC();
 		}
 		this.activeGunIcon.animation.CrossFadeQueued("IconGunSelect", 0.1f, QueueMode.CompleteOthers);
-		return;
 	}
 	public virtual void SelectSpecial(string tagName)
 	{
@@ -730,7 +725,6 @@ public class IconCamera : MonoBehaviour
 				this.IconsUp();
 			}
 		}
-		return;
 	}
 	public virtual void SpecialIconWhiskey()
 	{
@@ -858,8 +852,5 @@ public class IconCamera : MonoBehaviour
 				this.specialIconChild04.animation.Play("IconDown");
 			}
 		}
-	}
-	public virtual void Main()
-	{
 	}
 }

@@ -127,13 +127,9 @@ public class CamHoverPoint : MonoBehaviour
 
 	public virtual void  OnGUI()
 	{
-		int num;
-		float a = fadeAlpha;
 		Color color = GUI.color;
-		float a2;
-		color.a = a2 = a;
-		Color color2;
-		GUI.color = color2 = color;
+		color.a = fadeAlpha;
+		GUI.color = color;
 		if (!bossReady) {
 			if (GUI.Button(new Rect(Screen.width * 0.5f - 160, Screen.height - 70 + offsetActive, 80, 60), "Super Speed")) {
 				fireSuperSpeed = true;
@@ -155,8 +151,7 @@ public class CamHoverPoint : MonoBehaviour
 				guiTime = Time.time - startTime;
 				restSeconds = (int)(countDownSeconds - guiTime);
 				if (restSeconds == 10) offsetActive = 100;
-				num = restSeconds;
-				GUI.Label(new Rect(Screen.width * 0.5f - 100, 575 - offsetActive, 200, 30), num.ToString(), countStyle);
+				GUI.Label(new Rect(Screen.width * 0.5f - 100, 575 - offsetActive, 200, 30), restSeconds.ToString(), countStyle);
 				if (restSeconds == 0) {
 					fireSuperSpeed = false;
 					offsetActive = 0;
@@ -169,15 +164,15 @@ public class CamHoverPoint : MonoBehaviour
 	public virtual void  Update()
 	{
 		if (startTimer) {
-			if (!(holdTime <= 0)) holdTime = holdTime - Time.deltaTime;
-			if (!(holdTime > 0)) {
+			if (holdTime > 0) holdTime = holdTime - Time.deltaTime;
+			if (holdTime <= 0) {
 				startTimer = false;
 				drawReady = true;
 				EnemyReady();
 			}
 		}
 		if (fadeIn) {
-			if (!(fadeCurr >= fadeMax)) {
+			if (fadeCurr < fadeMax) {
 				fadeAlpha = fadeAlpha + 0.15f * Time.deltaTime;
 				fadeCurr = fadeAlpha;
 			}
@@ -186,7 +181,7 @@ public class CamHoverPoint : MonoBehaviour
 			}
 		}
 		if (fadeOut) {
-			if (!(fadeCurr <= fadeMin)) {
+			if (fadeCurr > fadeMin) {
 				fadeAlpha = fadeAlpha - 0.5f * Time.deltaTime;
 				fadeCurr = fadeAlpha;
 			}
@@ -195,28 +190,25 @@ public class CamHoverPoint : MonoBehaviour
 			}
 		}
 		armDrawLeft.animation["ShoulderDraw"].speed = dSpeed;
-		RaycastHit hitInfo2;
-		hitInfo2 = new RaycastHit();
+		RaycastHit hitInfo = new RaycastHit();
 		Ray ray = camera.ScreenPointToRay(Input.mousePosition);
-		Vector3 origin;
-		Vector3 vector;
-		if (Physics.Raycast(ray.origin, ray.direction * 1000, out hitInfo2)) {
-			Debug.DrawRay(origin = ray.origin, vector = ray.direction * 1000, Color.yellow);
-			if (hitInfo2.collider.CompareTag("Hover") && !drawReady) {
+		if (Physics.Raycast(ray.origin, ray.direction * 1000, out hitInfo)) {
+			Debug.DrawRay(ray.origin, ray.direction * 1000, Color.yellow);
+			if (hitInfo.collider.CompareTag("Hover") && !drawReady) {
 				startTimer = true;
 				holding = true;
 			}
-			if (!drawReady && holding && !hitInfo2.collider.CompareTag("Hover")) {
+			if (!drawReady && holding && !hitInfo.collider.CompareTag("Hover")) {
 				startTimer = false;
 				holding = false;
 				holdTime = 3f;
 			}
-			if (drawReady && holding && !hitInfo2.collider.CompareTag("Hover")) {
+			if (drawReady && holding && !hitInfo.collider.CompareTag("Hover")) {
 				holding = false;
 				DrawArmDual();
 				EnemyDraw();
 			}
-			if (enemyDraw && !hitInfo2.collider.CompareTag("Hover")) {
+			if (enemyDraw && !hitInfo.collider.CompareTag("Hover")) {
 				enemyDraw = false;
 				DrawArmDual();
 			}
@@ -252,18 +244,17 @@ public class CamHoverPoint : MonoBehaviour
 				StartCoroutine(FireShots());
 			}
 		}
-		Vector3 point;
 		if (Input.GetButtonDown("Fire1") && levelStart) {
 			bool fireNormal = fireNorm;
 			if (bossReady) {
 				if (drawReady) {
-					if (fireNorm) armHolder.GetComponent<ArmsHolder>().DrawShot((Vector3)hitInfo2.point, (int)Input.mousePosition.x);
+					if (fireNorm) armHolder.GetComponent<ArmsHolder>().DrawShot(hitInfo.point, (int)Input.mousePosition.x);
 				}
 			}
 			if (!bossReady) {
 				if (fireDuals) {
 					if (vectorCount < 2) {
-						dualVectors.Push((object)hitInfo2.point);
+						dualVectors.Push(hitInfo.point);
 						vectorCount++;
 						shotPOS++;
 						if (shotPOS == 1) shotSpot01.pixelInset = new Rect(Input.mousePosition.x - 16, Input.mousePosition.y - 16, 32, 32);
@@ -284,7 +275,7 @@ public class CamHoverPoint : MonoBehaviour
 				if (fireSideArm) {
 					if (vectorCount < saVectorCount) {
 						shotPOS++;
-						dualVectors.Push((object)hitInfo2.point);
+						dualVectors.Push(hitInfo.point);
 						vectorCount++;
 						if (shotPOS == 1) shotSpot01.pixelInset = new Rect(Input.mousePosition.x - 16, Input.mousePosition.y - 16, 32, 32);
 						if (shotPOS == 2) shotSpot02.pixelInset = new Rect(Input.mousePosition.x - 16, Input.mousePosition.y - 16, 32, 32);
@@ -300,12 +291,10 @@ public class CamHoverPoint : MonoBehaviour
 						StartCoroutine(FireShots());
 					}
 				}
-				if (!(Input.mousePosition.y <= 100)) {
-					if (fireNormal) armHolder.GetComponent<ArmsHolder>().Switcher((Vector3)hitInfo2.point, (int)Input.mousePosition.x);
-					if (enemyReady && gunDrawn && !shooting && hitInfo2.collider != null) {
-						point = hitInfo2.point;
-						if (hitInfo2.collider.CompareTag("Head")) {
-							point = hitInfo2.point;
+				if (Input.mousePosition.y > 100) {
+					if (fireNormal) armHolder.GetComponent<ArmsHolder>().Switcher(hitInfo.point, (int)Input.mousePosition.x);
+					if (enemyReady && gunDrawn && !shooting && hitInfo.collider != null) {
+						if (hitInfo.collider.CompareTag("Head")) {
 							hitName = "Head";
 							ShootEnemy();
 							enemyHitCam.active = true;
@@ -313,59 +302,48 @@ public class CamHoverPoint : MonoBehaviour
 							Time.timeScale = 0.1f;
 							StartCoroutine(enemy.GetComponent<OpponentAnimate>().SlowTime());
 						}
-						if (hitInfo2.collider.CompareTag("Spine")) {
+						if (hitInfo.collider.CompareTag("Spine")) {
 							hitName = "Spine";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("ArmL")) {
+						if (hitInfo.collider.CompareTag("ArmL")) {
 							hitName = "ArmL";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("ArmR")) {
+						if (hitInfo.collider.CompareTag("ArmR")) {
 							hitName = "ArmR";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("ElbowR")) {
+						if (hitInfo.collider.CompareTag("ElbowR")) {
 							hitName = "ElbowR";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("ElbowL")) {
+						if (hitInfo.collider.CompareTag("ElbowL")) {
 							hitName = "ElbowL";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("Root")) {
+						if (hitInfo.collider.CompareTag("Root")) {
 							hitName = "Root";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("LegR")) {
+						if (hitInfo.collider.CompareTag("LegR")) {
 							hitName = "LegR";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("LegL")) {
+						if (hitInfo.collider.CompareTag("LegL")) {
 							hitName = "LegL";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("KneeL")) {
+						if (hitInfo.collider.CompareTag("KneeL")) {
 							hitName = "KneeL";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("KneeR")) {
+						if (hitInfo.collider.CompareTag("KneeR")) {
 							hitName = "KneeR";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
-						if (hitInfo2.collider.CompareTag("ShoulderR")) {
+						if (hitInfo.collider.CompareTag("ShoulderR")) {
 							hitName = "ShoulderR";
-							point = hitInfo2.point;
 							ShootEnemy();
 						}
 					}
@@ -515,10 +493,6 @@ public class CamHoverPoint : MonoBehaviour
 	}
 
 	public virtual void  ShootEnemy()
-	{
-	}
-
-	public virtual void  Main()
 	{
 	}
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class ArmsHolder : MonoBehaviour
@@ -199,7 +198,7 @@ public class ArmsHolder : MonoBehaviour
 		}
 		if (fadeIn)
 		{
-			if (!(fadeCurr >= fadeMax))
+			if (fadeCurr < fadeMax)
 			{
 				fadeAlpha += 0.15f * Time.deltaTime;
 				fadeCurr = fadeAlpha;
@@ -211,7 +210,7 @@ public class ArmsHolder : MonoBehaviour
 		}
 		if (fadeOut)
 		{
-			if (!(fadeCurr <= fadeMin))
+			if (fadeCurr > fadeMin)
 			{
 				fadeAlpha -= 0.5f * Time.deltaTime;
 				fadeCurr = fadeAlpha;
@@ -225,16 +224,13 @@ public class ArmsHolder : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		float num = fadeAlpha;
 		Color color = GUI.color;
-		float num3;
-		color.a = num3 = num;
-		Color color3;
-		GUI.color = color3 = color;
+		color.a = fadeAlpha;
+		GUI.color = color;
 		if (bossReady && gunDrawn)
 		{
 			Matrix4x4 matrix = GUI.matrix;
-			if (!(currentAngleR <= targetAngleR))
+			if (currentAngleR > targetAngleR)
 			{
 				currentAngleR -= 3;
 			}
@@ -251,7 +247,7 @@ public class ArmsHolder : MonoBehaviour
 		if (!bossReady)
 		{
 			Matrix4x4 matrix2 = GUI.matrix;
-			if (!(currentAngleR <= targetAngleR))
+			if (currentAngleR > targetAngleR)
 			{
 				currentAngleR -= 3;
 			}
@@ -265,7 +261,7 @@ public class ArmsHolder : MonoBehaviour
 			GUI.matrix = matrix2;
 			GUI.DrawTexture(new Rect(gCylinderRX, (gCylinderRY + offsetReloadR), testW, testW), reloadTextR);
 			Matrix4x4 matrix3 = GUI.matrix;
-			if (!(currentAngleL <= targetAngleL))
+			if (currentAngleL > targetAngleL)
 			{
 				currentAngleL -= 3;
 			}

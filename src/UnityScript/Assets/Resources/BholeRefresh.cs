@@ -27,16 +27,13 @@ public class BholeRefresh : MonoBehaviour
 	{
 		if (fadeIn)
 		{
-			if (!(fadeCurr <= fadeMax))
+			if (fadeCurr > fadeMax)
 			{
 				fadeAlpha -= 0.055f * Time.deltaTime;
 				fadeCurr = fadeAlpha;
-				float num = fadeAlpha;
 				Color color = hole.renderer.material.color;
-				float num3;
-				color.a = num3 = num;
-				Color color3;
-				hole.renderer.material.color = color3 = color;
+				color.a = fadeAlpha;
+				hole.renderer.material.color = color;
 			}
 			else
 			{
@@ -54,12 +51,9 @@ public class BholeRefresh : MonoBehaviour
 	public virtual void SendHome()
 	{
 		gameObject.transform.position = bHolePOS;
-		int num = 1;
 		Color color = hole.renderer.material.color;
-		float num3;
-		color.a = num3 = num;
-		Color color3;
-		hole.renderer.material.color = color3 = color;
+		color.a = 1;
+		hole.renderer.material.color = color;
 		fadeAlpha = 1;
 		fadeMin = 1;
 		fadeMax = 0;
