@@ -729,7 +729,7 @@ public class CameraHit : MonoBehaviour {
 		audioShotR.audio.Play();
 		((ArmRay)armRight.GetComponent(typeof(ArmRay))).gunStrength = gunNumber;
 		((ArmRay)armRight.GetComponent(typeof(ArmRay))).castRay = true;
-		var smokey = (GameObject)(GameObject)Instantiate(smoke, smokeSpotR.transform.position, smokeSpotR.transform.rotation);
+		var smokey = (GameObject)Instantiate(smoke, smokeSpotR.transform.position, smokeSpotR.transform.rotation);
 		DeleteBulletSideR(shotSpotRemove);
 		armCocker.animation.CrossFade("CockAction", 0.05f);
 		gunR.animation.CrossFade(sideShotAnimationR, 0.01f);
@@ -1700,14 +1700,12 @@ public class CameraHit : MonoBehaviour {
 		if(gunNum == 1){ right = bulletsR; left = bulletsL;}
 		if(gunNum == 2){ right = coltLBulletsR; left = coltLBulletsL;}
 		if(gunNum == 3){ right = hcBulletsR; left = hcBulletsL;}
-		float num;
-		float num2;
-		num = 6 - right;
-		currentAngleR = num * -60;
-		targetAngleR = num * -60;
-		num2 = 6 - left;
-		currentAngleL = num2 * -60;
-		targetAngleL = num2 * -60;
+		float emptyR = 6 - right;
+		currentAngleR = emptyR * -60;
+		targetAngleR = emptyR * -60;
+		float emptyL = 6 - left;
+		currentAngleL = emptyL * -60;
+		targetAngleL = emptyL * -60;
 	}
 	
 	public virtual void DivideBullets(int gunNum){
@@ -1761,6 +1759,4 @@ public class CameraHit : MonoBehaviour {
 		bullets45Text.text = coltLBulletsReserve.ToString();
 		bulletsHCText.text = hcBulletsReserve.ToString();
 	}
-	
-	public virtual void Main() {}
 }
