@@ -160,81 +160,81 @@ public class StoreMenu : MonoBehaviour
 		activeGun = PlayerPrefs.GetInt("GunNumber");
 		
 		if (bullets45 > 0){
-			Color c = icon45.renderer.material.color;
-			c.a = 1;
+			Color color = icon45.renderer.material.color;
+			color.a = 1;
 			
-			icon45.renderer.material.color = c;
+			icon45.renderer.material.color = color;
 		}
 		else{
-			Color d = icon45.renderer.material.color;
-			d.a = 0.5f;
+			Color color = icon45.renderer.material.color;
+			color.a = 0.5f;
 			
-			icon45.renderer.material.color = d;
+			icon45.renderer.material.color = color;
 		}
 		
 		if (bulletsHC > 0){
-			Color e = iconHC.renderer.material.color;
-			e.a = 1;
+			Color color = iconHC.renderer.material.color;
+			color.a = 1;
 		
-			iconHC.renderer.material.color = e;
+			iconHC.renderer.material.color = color;
 		}
 		else{
-			Color f = iconHC.renderer.material.color;
-			f.a = 0.5f;
+			Color color = iconHC.renderer.material.color;
+			color.a = 0.5f;
 			
-			iconHC.renderer.material.color = f;
+			iconHC.renderer.material.color = color;
 		}
 		
 		if (slowShots > 0){
-			Color g = iconSlow.renderer.material.color;
-			g.a = 1;
+			Color color = iconSlow.renderer.material.color;
+			color.a = 1;
 			
-			iconSlow.renderer.material.color = g;
+			iconSlow.renderer.material.color = color;
 		}
 		else{
-			Color h = iconSlow.renderer.material.color;
-			h.a = 0.5f;
+			Color color = iconSlow.renderer.material.color;
+			color.a = 0.5f;
 			
-			iconSlow.renderer.material.color = h;
+			iconSlow.renderer.material.color = color;
 		}
 		
 		if (dualShots > 0){
-			Color i = iconDual.renderer.material.color;
-			i.a = 1;
+			Color color = iconDual.renderer.material.color;
+			color.a = 1;
 			
-			iconDual.renderer.material.color = i;
+			iconDual.renderer.material.color = color;
 		}
 		else{
-			Color j = iconDual.renderer.material.color;
-			j.a = 0.5f;
+			Color color = iconDual.renderer.material.color;
+			color.a = 0.5f;
 			
-			iconDual.renderer.material.color = j;
+			iconDual.renderer.material.color = color;
 		}
 		
 		if (quickShots > 0){
-			Color k = iconQuick.renderer.material.color;
-			k.a = 1;
+			Color color = iconQuick.renderer.material.color;
+			color.a = 1;
 			
-			iconQuick.renderer.material.color = k;
+			iconQuick.renderer.material.color = color;
 		}
 		else{
-			Color l = iconQuick.renderer.material.color;
-			l.a = 0.5f;
+			Color color = iconQuick.renderer.material.color;
+			color.a = 0.5f;
 			
-			iconQuick.renderer.material.color = l;
+			iconQuick.renderer.material.color = color;
 		}
 		
 		if (whiskeyHealth > 0){
-			Color m = iconWhiskey.renderer.material.color;
-			m.a = 1;
+			Color color = iconWhiskey.renderer.material.color;
+			color.a = 1;
 			
-			iconWhiskey.renderer.material.color = m;
+			iconWhiskey.renderer.material.color = color;
 		}
 		else{
-			Color n = iconWhiskey.renderer.material.color;
-			n.a = 0.5f;
+			Color color = iconWhiskey.renderer.material.color;
+			color.a = 0.5f;
 			
-			iconWhiskey.renderer.material.color = n;
+			iconWhiskey.renderer.material.color = color;
 		}
 		
 		//Set active gun

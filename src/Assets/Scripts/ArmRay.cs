@@ -50,15 +50,13 @@ public class ArmRay : MonoBehaviour{
 			
 			Quaternion rotation = Quaternion.FromToRotation(Vector3.up, hit.normal);
 			
-			GameObject b = null;
-			var go = bulletArr[bListNum];
-			b = (go as GameObject);
+			GameObject hole = bulletArr[bListNum] as GameObject;
 			
 			if (hit.collider.CompareTag("Sign") || hit.collider.CompareTag("Barrel")){
 				Instantiate(shotdust, hit.point, rotation); // dirt
-				b.transform.position = hit.point;
-				b.transform.rotation = rotation;
-				b.GetComponent<BholeRefresh>().FadeIn();
+				hole.transform.position = hit.point;
+				hole.transform.rotation = rotation;
+				hole.GetComponent<BholeRefresh>().FadeIn();
 				if (bListNum < 24)
 					bListNum = bListNum + 1;
 				else
@@ -190,8 +188,8 @@ public class ArmRay : MonoBehaviour{
 	
 	public virtual void CreateBullets(){		
 		for(var i = 0; i<26; i++){
-			GameObject b = (GameObject)Instantiate(bullet, transform.position, Quaternion.identity);
-			bulletArr.Add(b);
+			GameObject hole = (GameObject)Instantiate(bullet, transform.position, Quaternion.identity);
+			bulletArr.Add(hole);
 		}
 	}
 	

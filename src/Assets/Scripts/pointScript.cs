@@ -52,49 +52,49 @@ public class pointScript : MonoBehaviour
 
     public virtual void PointPOS(Vector3 pos, int healthPoints)
     {
-        Vector3 a = mainCam.WorldToScreenPoint(pos);
-        Vector3 position = new Vector3(a.x, a.y, 6);
-        Vector3 w = camera.ScreenToWorldPoint(position);
+        Vector3 screenPoint = mainCam.WorldToScreenPoint(pos);
+        Vector3 position = new Vector3(screenPoint.x, screenPoint.y, 6);
+        Vector3 worldPoint = camera.ScreenToWorldPoint(position);
         Quaternion rotation;
         if (healthPoints == 5)
         {
             rotation = transform.rotation;
-            Instantiate(point5, w, rotation);
+            Instantiate(point5, worldPoint, rotation);
         }
         if (healthPoints == 10)
         {
             rotation = transform.rotation;
-            Instantiate(point10, w, rotation);
+            Instantiate(point10, worldPoint, rotation);
         }
         if (healthPoints == 15)
         {
             rotation = transform.rotation;
-            Instantiate(point15, w, rotation);
+            Instantiate(point15, worldPoint, rotation);
         }
         if (healthPoints == 20)
         {
             rotation = transform.rotation;
-            Instantiate(point20, w, rotation);
+            Instantiate(point20, worldPoint, rotation);
         }
         if (healthPoints == 25)
         {
             rotation = transform.rotation;
-            Instantiate(point25, w, rotation);
+            Instantiate(point25, worldPoint, rotation);
         }
         if (healthPoints == 30)
         {
             rotation = transform.rotation;
-            Instantiate(point30, w, rotation);
+            Instantiate(point30, worldPoint, rotation);
         }
         if (healthPoints == 40)
         {
             rotation = transform.rotation;
-            Instantiate(point40, w, rotation);
+            Instantiate(point40, worldPoint, rotation);
         }
         if (healthPoints == 50)
         {
             rotation = transform.rotation;
-            Instantiate(point50, w, rotation);
+            Instantiate(point50, worldPoint, rotation);
         }
         levelBounty += healthPoints;
         moneyText.text = "$" + levelBounty;
