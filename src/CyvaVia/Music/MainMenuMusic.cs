@@ -13,8 +13,7 @@ public class MainMenuMusic : MonoBehaviour {
 	}
 	
 	public virtual void StartMusic (){
-		bool mainMusic = true;
-		if(audio.isPlaying == false && AssetHolder.mainMenuMusic == mainMusic) audio.Play();
+		if(audio.isPlaying == false && AssetHolder.mainMenuMusic) audio.Play();
 	}
 	
     }
